@@ -553,8 +553,6 @@ namespace BQ2415x11
 			tm.AutoUpdateStrobeLED.Mode = LEDControl.LEDControl.ItemModes.Inactive;
 		}
 
-		private int i2c_address;
-
 		private void tmAutoUpdateTimer_Tick(object sender, System.EventArgs e)
 		{
 			this.tmAutoUpdatePulse.Start();

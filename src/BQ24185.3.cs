@@ -12,7 +12,6 @@ namespace BQ2415x11
 	/// </summary>
 	public partial class BQ24185 : System.Windows.Forms.Form
 	{
-		public int IC { get; set; }
 		private void GeneralListBox_SelectedIndexChanged(Control c)
 		{
 			ListBox lb = (ListBox)c;
@@ -718,11 +717,5 @@ namespace BQ2415x11
 		{
 			UserRegs.ModifyBitColor(1, 1, Registers.BitColor.MARK);
 		}
-
-		/// <summary>
-		/// This is passed unshifted to ReadI2CByte and WriteI2CByte. Only the burst read doubles
-		/// it.
-		/// </summary>
-		private int i2c_address;
 	}
 }

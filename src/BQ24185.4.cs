@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 
-using USBControls;
 using xUSBProtocol;
 using LEDControl;
 using TI_Controls.Registers;
-using usb_saa_adapter;
 
 
 

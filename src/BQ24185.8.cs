@@ -12,11 +12,6 @@ namespace BQ2415x11
     {
         #region "Class Private Fields"
 
-        /// <summary>
-        /// Only the values 53 and 56 are tested in the startup handler. Any other value leaves the
-        /// charge current list empty and binds none of the boost or OTG controls.
-        /// </summary>
-        int ic = 56;
 
         #endregion
 

@@ -1,0 +1,128 @@
+using System;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using BQ2415x11;
+using ClassLibrary1;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BQ24185.Tests
+{
+    /// <summary>
+    /// Starts the program's main window as Main does, on its own STA thread, and reaches its
+    /// private parts by name. Modal dialogs are answered by a Windows Forms timer.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            Thread t = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            Assert.True(t.Join(TimeSpan.FromMinutes(2)), "the test hangs");
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>Shows a new main window, so its Shown handler reads the stand-in's registers.</summary>
+        public static BQ2415x11.BQ24185 Start(bool testmode = false, Action<usb_swiss_army_knife> chip = null)
+        {
+            BQ2415x11.BQ24185 form = new BQ2415x11.BQ24185();
+            if (chip != null)
+                chip(Usb(form));
+            if (testmode)
+                Set(form, "enable_test_mode_option", true);
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        public static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, All).GetValue(o);
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            o.GetType().GetField(name, All).SetValue(o, value);
+        }
+
+        public static usb_swiss_army_knife Usb(object form)
+        {
+            return Get<usb_swiss_army_knife>(form, "usb");
+        }
+
+        /// <summary>Raises a control's Click as a mouse click would (OnClick is protected).</summary>
+        public static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", All).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs act on the next modal window that opens (message box, file or colour dialog),
+        /// then returns its caption through the result.
+        /// </summary>
+        public static Answer OnDialog(Action<Form> act)
+        {
+            Answer answer = new Answer();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal && f.Visible)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        answer.Caption = f.Text;
+                        act(f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return answer;
+        }
+
+        /// <summary>Presses the button of a modal window that carries this text.</summary>
+        public static Answer Press(string text)
+        {
+            return OnDialog(f => Find<Button>(f, b => b.Text.Replace("&", "") == text).PerformClick());
+        }
+
+        public static T Find<T>(Control parent, Predicate<T> match) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                T t = c as T;
+                if (t != null && match(t))
+                    return t;
+                t = Find(c, match);
+                if (t != null)
+                    return t;
+            }
+            return null;
+        }
+
+        public class Answer
+        {
+            public string Caption;
+        }
+    }
+}

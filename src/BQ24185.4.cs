@@ -670,6 +670,9 @@ namespace BQ2415x11
                                 TerminationCurrentComboBox.SelectedIndex = (Int16)((UserRegs.GetRegisterValue(e.reg) & 0x7));
                                 break;
                             }
+                        case 3:
+                        case 4:
+                        case 5:
                         case 6:
                             {
                                 ((ErrorProvider)ChargeCurrentComboBox.Tag).SetError(ChargeCurrentComboBox, "");

@@ -86,6 +86,14 @@ namespace BQ2415x11
             }
         }
 
+        private void DeviceAddress_TextChanged(object sender, EventArgs e)
+        {
+            // A hex address typed into the field becomes the chip's I2C address.
+            int address;
+            if (int.TryParse(DeviceAddress.Text, System.Globalization.NumberStyles.HexNumber, null, out address))
+                i2c_address = address;
+        }
+
         private void UpdateShadow(int reg_num)
         {
             this.UpdateShadow(reg_num, false, this.UserRegs);
@@ -203,7 +211,7 @@ namespace BQ2415x11
             long test_reg = UserRegs.GetRegisterValue(4);
             if ((test_reg & 0x7) != temp)
             {
-                setRegWithNewValue(4, temp, 0, 7 << 4);
+                setRegWithNewValue(4, temp, 0, 0xF << 3);
                 UpdateShadow(4, false);
             }
         }

@@ -815,6 +815,7 @@ namespace BQ2415x11
             this.DeviceAddress.Size = new System.Drawing.Size(50, 20);
             this.DeviceAddress.TabIndex = 12;
             this.DeviceAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DeviceAddress_KeyPress);
+            this.DeviceAddress.TextChanged += new System.EventHandler(this.DeviceAddress_TextChanged);
             //
             // groupBoxSettings
             //

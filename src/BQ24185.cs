@@ -21,6 +21,7 @@ namespace BQ2415x11
         public BQ24185()
         {
             InitializeComponent();
+            DeviceAddress.Text = i2c_address.ToString("X2");
             usb = new usb_swiss_army_knife();
             tm = new TestModeForm();
             dt = new DigTestForm();

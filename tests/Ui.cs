@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -106,23 +109,49 @@ namespace BQ24185.Tests
             return OnDialog(f => Find<Button>(f, b => b.Text.Replace("&", "") == text).PerformClick());
         }
 
-        public static T Find<T>(Control parent, Predicate<T> match) where T : Control
+        public static T Find<T>(Control parent, Func<T, bool> match) where T : Control
+        {
+            return FindAll(parent).OfType<T>().FirstOrDefault(match);
+        }
+
+        /// <summary>Picks the n-th base colour of the next colour dialog and presses OK.</summary>
+        public static Answer PickColor(int n)
+        {
+            Answer answer = null;
+            answer = OnDialog(f =>
+            {
+                Control small = FindAll(f).Where(c => c.GetType().Name == "SmallColorControl").ElementAt(n);
+                answer.Color = (Color)small.GetType().GetProperty("InternalColor").GetValue(small);
+                Click(small);
+                Find<Button>(f, b => b.Text == "OK").PerformClick();
+            });
+            return answer;
+        }
+
+        /// <summary>Types a path into the next file dialog and presses its Open or Save button.</summary>
+        public static Answer ChooseFile(string path)
+        {
+            return OnDialog(f =>
+            {
+                Find<ComboBox>(f, c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Find<Button>(f, b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            });
+        }
+
+        public static IEnumerable<Control> FindAll(Control parent)
         {
             foreach (Control c in parent.Controls)
             {
-                T t = c as T;
-                if (t != null && match(t))
-                    return t;
-                t = Find(c, match);
-                if (t != null)
-                    return t;
+                yield return c;
+                foreach (Control d in FindAll(c))
+                    yield return d;
             }
-            return null;
         }
 
         public class Answer
         {
             public string Caption;
+            public Color Color;
         }
     }
 }

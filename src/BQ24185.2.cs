@@ -22,10 +22,11 @@ namespace BQ2415x11
 				if (MessageBox.Show("Cannot copy the EEPROM registers to the Soft Trim Registers when DigTest is active.\nWould you like to exit DigTest Mode?", "DigTest Active...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					return;
 
-				// Clears only bit 0 of test-mode register 7 and keeps the other bits. UpdateShadow
-				// is then called with true, the same call the WriteRegister event makes.
-				tm.TestModeRegs.SetRegisterValue(7, tm.TestModeRegs.GetRegisterValue(7) & ~0x1);
-				UpdateShadow(7, true, tm.TestModeRegs);
+				// Clears only bit 0 (DIG_TEST) of test-mode register 7, index 0 of its grid, and keeps
+				// the other bits. UpdateShadow is then called with true, the same call the
+				// WriteRegister event makes.
+				tm.TestModeRegs.SetRegisterValue(0, tm.TestModeRegs.GetRegisterValue(0) & ~0x1);
+				UpdateShadow(0, true, tm.TestModeRegs);
 			}
 
 			for (int i = 0; i < st.SoftTrimRegs.RegCount; ++i)

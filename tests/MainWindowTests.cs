@@ -14,19 +14,8 @@ namespace BQ24185.Tests
         const byte Chip = 0x6B;
 
         static Registers Grid(Form f) { return Get<Registers>(f, "UserRegs"); }
-        static byte ChipReg(Form f, int reg) { return Usb(f).ReadI2CByte(Chip, (byte)reg); }
-        static void SetChip(Form f, int reg, int value) { Usb(f).WriteI2CByte(Chip, (byte)reg, (byte)value); }
         static Label Cell(Registers grid, int reg, int bit) { return Find<Label>(grid, l => l.Name == "bit_" + reg + "_" + bit); }
-        static int Reads(Form f, int reg)
-        {
-            string line = string.Format("Read  addr 0x{0:X2} reg 0x{1:X2}", Chip, reg);
-            return Find<ListBox>(Usb(f), l => true).Items.Cast<object>().Count(i => i.ToString().StartsWith(line));
-        }
-        static void Wait(int ms)
-        {
-            for (int t = 0; t < ms; t += 50)
-                Pump();
-        }
+        static int Reads(Form f, int reg) { return Monitor(f).Count(l => l.StartsWith(string.Format("Read  addr 0x6B reg 0x{0:X2}", reg))); }
 
         [Fact]
         public void StartReadsTheChipIntoTheGridAndTheControls()

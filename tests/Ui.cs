@@ -55,6 +55,12 @@ namespace BQ24185.Tests
             }
         }
 
+        public static void Wait(int ms)
+        {
+            for (int t = 0; t < ms; t += 50)
+                Pump();
+        }
+
         public static T Get<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, All).GetValue(o);
@@ -68,6 +74,23 @@ namespace BQ24185.Tests
         public static usb_swiss_army_knife Usb(object form)
         {
             return Get<usb_swiss_army_knife>(form, "usb");
+        }
+
+        /// <summary>The chip's register bytes at the program's address 0x6B, as the stand-in keeps them.</summary>
+        public static byte ChipReg(object form, int reg)
+        {
+            return Usb(form).ReadI2CByte(0x6B, (byte)reg);
+        }
+
+        public static void SetChip(object form, int reg, int value)
+        {
+            Usb(form).WriteI2CByte(0x6B, (byte)reg, (byte)value);
+        }
+
+        /// <summary>The calls the stand-in has listed in its monitor window.</summary>
+        public static string[] Monitor(object form)
+        {
+            return Find<ListBox>(Usb(form), l => true).Items.Cast<object>().Select(i => i.ToString()).ToArray();
         }
 
         /// <summary>Raises a control's Click as a mouse click would (OnClick is protected).</summary>
@@ -89,7 +112,7 @@ namespace BQ24185.Tests
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f.Modal && f.Visible)
+                    if (f.Modal && f.Visible && !f.InvokeRequired)
                     {
                         timer.Stop();
                         timer.Dispose();
@@ -128,11 +151,16 @@ namespace BQ24185.Tests
             return answer;
         }
 
-        /// <summary>Types a path into the next file dialog and presses its Open or Save button.</summary>
-        public static Answer ChooseFile(string path)
+        /// <summary>
+        /// Types a path into the next file dialog and presses its Open or Save button, after
+        /// arming the answer to whatever dialog comes next.
+        /// </summary>
+        public static Answer ChooseFile(string path, Action next = null)
         {
             return OnDialog(f =>
             {
+                if (next != null)
+                    next();
                 Find<ComboBox>(f, c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 Find<Button>(f, b => b.Text == "Open" || b.Text == "Save").PerformClick();
             });

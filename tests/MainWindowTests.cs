@@ -11,8 +11,6 @@ namespace BQ24185.Tests
 {
     public class MainWindowTests
     {
-        const byte Chip = 0x6B;
-
         static Registers Grid(Form f) { return Get<Registers>(f, "UserRegs"); }
         static Label Cell(Registers grid, int reg, int bit) { return Find<Label>(grid, l => l.Name == "bit_" + reg + "_" + bit); }
         static int Reads(Form f, int reg) { return Monitor(f).Count(l => l.StartsWith(string.Format("Read  addr 0x6B reg 0x{0:X2}", reg))); }
@@ -291,12 +289,12 @@ namespace BQ24185.Tests
                 Assert.Equal("374 mA", Get<ComboBox>(form, "comboBoxMaximumChargeCurrent").Items[0]);
 
                 rsense.Text = "82m";
-                typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(rsense, new object[] { System.EventArgs.Empty });
+                Validate(rsense);
                 Assert.Contains("82m", rsense.Items.Cast<string>());
                 Assert.Equal("456 mA", charge.Items[0]);
 
                 rsense.Text = "abc";
-                typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(rsense, new object[] { System.EventArgs.Empty });
+                Validate(rsense);
                 Assert.Equal("456 mA", charge.Items[0]);
                 form.Dispose();
             });

@@ -11,8 +11,6 @@ namespace BQ24185.Tests
 {
     public class TestModeTests
     {
-        const byte Chip = 0x6B;
-
         static ToolStripMenuItem Menu(BQ2415x11.BQ24185 f) { return Get<ToolStripMenuItem>(f, "enableTestModeToolStripMenuItem"); }
 
         /// <summary>Starts with -testmode on a chip whose register 7 bit 7 passes the entry check.</summary>

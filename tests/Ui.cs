@@ -22,6 +22,9 @@ namespace BQ24185.Tests
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
+        /// <summary>The chip's I2C address as the program starts with it.</summary>
+        public const byte Chip = 0x6B;
+
         public static void Run(Action body)
         {
             Exception error = null;
@@ -79,12 +82,12 @@ namespace BQ24185.Tests
         /// <summary>The chip's register bytes at the program's address 0x6B, as the stand-in keeps them.</summary>
         public static byte ChipReg(object form, int reg)
         {
-            return Usb(form).ReadI2CByte(0x6B, (byte)reg);
+            return Usb(form).ReadI2CByte(Chip, (byte)reg);
         }
 
         public static void SetChip(object form, int reg, int value)
         {
-            Usb(form).WriteI2CByte(0x6B, (byte)reg, (byte)value);
+            Usb(form).WriteI2CByte(Chip, (byte)reg, (byte)value);
         }
 
         /// <summary>The calls the stand-in has listed in its monitor window.</summary>
@@ -97,6 +100,12 @@ namespace BQ24185.Tests
         public static void Click(Control c)
         {
             typeof(Control).GetMethod("OnClick", All).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Raises a control's Validated as leaving it would (OnValidated is protected).</summary>
+        public static void Validate(Control c)
+        {
+            typeof(Control).GetMethod("OnValidated", All).Invoke(c, new object[] { EventArgs.Empty });
         }
 
         /// <summary>

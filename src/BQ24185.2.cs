@@ -137,6 +137,7 @@ namespace BQ2415x11
 			// Reached only after the last line. The early returns above leave the log stream open.
 			if (logfile != null)
 				logfile.Close();
+			logfile = null;
 		}
 
 		private bool Script_TestMode(string[] lines, int line_num)

@@ -54,7 +54,7 @@ namespace TI_Controls
             if (i < text.Length)
             {
                 int p = PrefixExponent(text[i]);
-                if (p != 0 && (i + 1 == text.Length || char.IsLetter(text[i + 1])))
+                if (p != 0 && (i + 1 == text.Length || !char.IsDigit(text[i + 1])))
                     number = p < 0 ? number / Math.Pow(10, -p) : number * Math.Pow(10, p);
             }
             v = number;

@@ -337,6 +337,8 @@ namespace BQ24185.Tests
                 Assert.Equal(3, rsense.Items.Count);
                 Assert.Equal("82m", rsense.Text);
                 Assert.Equal("456 mA", Get<ComboBox>(form, "ChargeCurrentComboBox").Items[0]);
+                rsense.SelectedIndex = 0;
+                Assert.Equal("550 mA", Get<ComboBox>(form, "ChargeCurrentComboBox").Items[0]);
                 form.Dispose();
                 System.IO.File.Delete(path);
             });

@@ -303,6 +303,10 @@ namespace BQ24185.Tests
                 Assert.Equal("1 : LOG_FILE " + log, lines[0]);
                 Assert.Equal("5 : READ 2 : value = 140", lines[4]);
                 Assert.Equal("9 : TEST_MODE Disable", lines.Last());
+                File.WriteAllText(script, "WRITE 4, 0x21\r\n");
+                ChooseFile(script);
+                Get<ToolStripMenuItem>(form, "executeScriptFileToolStripMenuItem").PerformClick();
+                Assert.Equal(0x21, ChipReg(form, 4));
                 form.Dispose();
                 Directory.Delete(dir, true);
             });

@@ -98,43 +98,43 @@ namespace BQ2415x11
 				if (lines[line_num].ToUpper().StartsWith("SET_STATE"))
 				{
 					if (!Script_State(lines, line_num))
-						return;
+						break;
 				}
 				else if (lines[line_num].ToUpper().StartsWith("STROBE"))
 				{
 					if (!Script_Strobe(lines, line_num))
-						return;
+						break;
 				}
 				else if (lines[line_num].ToUpper().StartsWith("LOG_FILE"))
 				{
 					if (!Script_LogFile(lines, line_num))
-						return;
+						break;
 				}
 				else if (lines[line_num].ToUpper().StartsWith("READ"))
 				{
 					if (!Script_Read(lines, line_num))
-						return;
+						break;
 				}
 				else if (lines[line_num].ToUpper().StartsWith("WRITE"))
 				{
 					if (!Script_Write(lines, line_num))
-						return;
+						break;
 				}
 				else if (lines[line_num].ToUpper().StartsWith("WAIT"))
 				{
 					if (!Script_Wait(lines, line_num))
-						return;
+						break;
 				}
 				else if (lines[line_num].ToUpper().StartsWith("TEST_MODE") && enable_test_mode_option)
 				{
 					if (!Script_TestMode(lines, line_num))
-						return;
+						break;
 				}
 				else if (lines[line_num] != "")
 					ParseError(lines, line_num, "Unknown Token");
 			}
 
-			// Reached only after the last line. The early returns above leave the log stream open.
+			// Reached after the last line or the first failed command, so the log is closed either way.
 			if (logfile != null)
 				logfile.Close();
 			logfile = null;
@@ -572,10 +572,9 @@ namespace BQ2415x11
 			// A nonzero data[1] after the call skips the whole update.
 			if (command.data[1] == 0)
 			{
-				// Entry i is treated as absolute register i and read from data[i + 2], counting
-				// from 0 whatever the start register is. Addresses with no page (5, 6, 24-31) are
-				// skipped.
-				for (int i = 0; i < (int)tm.AutoUpdateCount.Value; ++ i)
+				// Absolute register i, counted from the start register, is read from
+				// data[i - start + 2]. Addresses with no page (5, 6, 24-31) are skipped.
+				for (int i = (int)tm.AutoUpdateAddress.Value; i < (int)tm.AutoUpdateAddress.Value + (int)tm.AutoUpdateCount.Value; ++ i)
 				{
 					TI_Controls.Registers.Registers the_regs = GetRegs(i);
 					if (the_regs != null)
@@ -622,7 +621,7 @@ namespace BQ2415x11
 			int reg = abs_reg - tag.offset;
 			// The shadow takes the polled byte first, so RevertReg then restores the display from
 			// it.
-			tag.shadow[reg] = data[abs_reg + 2];
+			tag.shadow[reg] = data[abs_reg - (int)tm.AutoUpdateAddress.Value + 2];
 			RevertReg(the_regs, reg);
 		}
 

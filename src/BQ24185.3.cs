@@ -309,7 +309,7 @@ namespace BQ2415x11
 			e.Cancel = true;
 		}
 		/// <summary>
-		/// On entry, bit 7 of shadow byte 0 is set and written to register 0x03. Entry is confirmed
+		/// On entry, bit 7 of shadow byte 0 is set and written to register 0x07. Entry is confirmed
 		/// only when bit 7 of register 0x07 reads back as 1. On exit, the bit is cleared and the
 		/// byte is written to 0x07.
 		/// </summary>
@@ -327,7 +327,7 @@ namespace BQ2415x11
 					// repeats only while the user keeps answering Yes to the retry prompt.
 					dr = DialogResult.No;
 					tm.shadow_regs[0] = (byte)(tm.shadow_regs[0] | 0x80);
-					usb.WriteI2CByte((byte)temp_select, 0x03, tm.shadow_regs[0]);
+					usb.WriteI2CByte((byte)temp_select, 0x07, tm.shadow_regs[0]);
 					if((usb.ReadI2CByte((byte)temp_select, 0x07) & 0x80) == 0) 
 					{
 						dr = MessageBox.Show("Unable to enter Test Mode.\nCheck to make sure the CSOUT pin is pulled to a negative level.\nWould you like to try to enter test mode again?", "Test Mode Entry Failed...", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);

@@ -49,7 +49,8 @@ namespace BQ24185.Tests
                 Menu(form).PerformClick();
                 var windows = new[] { "tm", "dt", "mc", "od", "st" }.Select(n => Get<System.Windows.Forms.Form>(form, n)).ToArray();
                 Assert.All(windows, w => Assert.True(w.Visible));
-                Assert.Equal(0x80, ChipReg(form, 3));
+                Assert.Contains("Write addr 0x6B reg 0x07 <- 0x80", Monitor(form));
+                Assert.Equal(0, ChipReg(form, 3));
                 Assert.Equal(0x3CL, Get<SoftTrimForm>(form, "st").EEPROMRegs.GetRegisterValue(0));
 
                 // Closing another test window only minimises it (Xvfb has no window manager to
@@ -73,10 +74,17 @@ namespace BQ24185.Tests
             Run(() =>
             {
                 var form = Start(true);
+                // A chip whose CSOUT pin is not pulled negative drops the test-mode bit at once.
+                Usb(form).Show();
+                Find<ListBox>(Usb(form), l => true).SelectedIndexChanged += (s, e) =>
+                {
+                    if (Monitor(form).Last() == "Write addr 0x6B reg 0x07 <- 0x80")
+                        SetChip(form, 7, 0);
+                };
                 Answer first = OnDialog(f => { Press("No"); Find<Button>(f, b => b.Text == "Yes").PerformClick(); });
                 Menu(form).PerformClick();
                 Assert.Equal("Test Mode Entry Failed...", first.Caption);
-                Assert.Equal(2, Monitor(form).Count(l => l.StartsWith("Write addr 0x6B reg 0x03")));
+                Assert.Equal(2, Monitor(form).Count(l => l == "Write addr 0x6B reg 0x07 <- 0x80"));
                 Assert.False(Menu(form).Checked);
                 Assert.False(Get<TestModeForm>(form, "tm").Visible);
                 form.Dispose();
@@ -251,6 +259,12 @@ namespace BQ24185.Tests
                 Wait(750);
                 Assert.Equal(0x8CL, Get<Registers>(form, "UserRegs").GetRegisterValue(2));
                 Assert.Contains(Monitor(form), l => l.StartsWith("CommandMultiControlRead addr 0x6B from 0x00 count 48"));
+                // From another start register, each polled byte lands in its own register.
+                tm.AutoUpdateAddress.Value = 32;
+                SetChip(form, 33, 0x3C);
+                Wait(750);
+                Assert.Equal(0x3CL, od.OutputDataRegs.GetRegisterValue(1));
+                Assert.Equal(0x8CL, Get<Registers>(form, "UserRegs").GetRegisterValue(2));
                 tm.EnableAutoUpdates.Checked = false;
                 Assert.False(tm.AutoUpdatRate.Enabled || timer.Enabled);
                 form.Dispose();

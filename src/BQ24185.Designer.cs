@@ -47,8 +47,8 @@ namespace BQ2415x11
             this.highLightedNotSynchronizedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.highLightedNotSynchronizedTextToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-            this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripComboBox1 = new System.Windows.Forms.ToolStripComboBox();
+            this.ReadAllToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.AutoReadRateComboBox = new System.Windows.Forms.ToolStripComboBox();
             this.AutoReadButton = new System.Windows.Forms.ToolStripButton();
             this.ImmediateUpdatesButton = new System.Windows.Forms.ToolStripButton();
             this.SpecSheetButton = new System.Windows.Forms.ToolStripButton();
@@ -117,7 +117,7 @@ namespace BQ2415x11
             this.labelMaximumChargeCurrent = new System.Windows.Forms.Label();
             this.comboBoxMaximumChargeCurrent = new System.Windows.Forms.ComboBox();
             this.labelWeakBatteryVoltageThreshold = new System.Windows.Forms.Label();
-            this.WeakBatteryVoltageThreshodComboBox = new System.Windows.Forms.ComboBox();
+            this.WeakBatteryVoltageThresholdComboBox = new System.Windows.Forms.ComboBox();
             this.labelSafetyTimerLimit = new System.Windows.Forms.Label();
             this.SafetyTimerLimitcomboBox = new System.Windows.Forms.ComboBox();
             this.labelTSFaultMode = new System.Windows.Forms.Label();
@@ -282,8 +282,8 @@ namespace BQ2415x11
             // toolStrip1
             //
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripButton3,
-            this.toolStripComboBox1,
+            this.ReadAllToolStripButton,
+            this.AutoReadRateComboBox,
             this.AutoReadButton,
             this.ImmediateUpdatesButton,
             this.SpecSheetButton,
@@ -296,25 +296,25 @@ namespace BQ2415x11
             this.toolStrip1.TabIndex = 1;
             this.toolStrip1.Text = "toolStrip1";
             //
-            // toolStripButton3
+            // ReadAllToolStripButton
             //
-            this.toolStripButton3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripButton3.Text = "Read All";
-            this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.ReadAllToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.ReadAllToolStripButton.Name = "ReadAllToolStripButton";
+            this.ReadAllToolStripButton.Text = "Read All";
+            this.ReadAllToolStripButton.Click += new System.EventHandler(this.ReadAllToolStripButton_Click);
             //
-            // toolStripComboBox1
+            // AutoReadRateComboBox
             //
-            this.toolStripComboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.toolStripComboBox1.Items.AddRange(new object[] {
+            this.AutoReadRateComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.AutoReadRateComboBox.Items.AddRange(new object[] {
             "1 s",
             "5 s",
             "10 s",
             "20 s"});
-            this.toolStripComboBox1.Name = "toolStripComboBox1";
-            this.toolStripComboBox1.Size = new System.Drawing.Size(75, 25);
-            this.toolStripComboBox1.Click += new System.EventHandler(this.toolStripComboBox1_Click);
-            this.toolStripComboBox1.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBox1_SelectedIndexChanged);
+            this.AutoReadRateComboBox.Name = "AutoReadRateComboBox";
+            this.AutoReadRateComboBox.Size = new System.Drawing.Size(75, 25);
+            this.AutoReadRateComboBox.Click += new System.EventHandler(this.AutoReadRateComboBox_Click);
+            this.AutoReadRateComboBox.SelectedIndexChanged += new System.EventHandler(this.AutoReadRateComboBox_SelectedIndexChanged);
             //
             // AutoReadButton
             //
@@ -838,7 +838,7 @@ namespace BQ2415x11
             this.groupBoxSettings.Controls.Add(this.labelMaximumChargeCurrent);
             this.groupBoxSettings.Controls.Add(this.comboBoxMaximumChargeCurrent);
             this.groupBoxSettings.Controls.Add(this.labelWeakBatteryVoltageThreshold);
-            this.groupBoxSettings.Controls.Add(this.WeakBatteryVoltageThreshodComboBox);
+            this.groupBoxSettings.Controls.Add(this.WeakBatteryVoltageThresholdComboBox);
             this.groupBoxSettings.Controls.Add(this.labelSafetyTimerLimit);
             this.groupBoxSettings.Controls.Add(this.SafetyTimerLimitcomboBox);
             this.groupBoxSettings.Controls.Add(this.labelTSFaultMode);
@@ -918,9 +918,9 @@ namespace BQ2415x11
             this.DCOUTCurrentLimitComboBox.Name = "DCOUTCurrentLimitComboBox";
             this.DCOUTCurrentLimitComboBox.Size = new System.Drawing.Size(150, 21);
             this.DCOUTCurrentLimitComboBox.TabIndex = 3;
-            this.DCOUTCurrentLimitComboBox.SelectedIndexChanged += new System.EventHandler(this.LowBattThresholdComboBox_SelectedIndexChanged);
-            this.DCOUTCurrentLimitComboBox.MouseEnter += new System.EventHandler(this.LowBattThresholdComboBox_MouseEnter);
-            this.DCOUTCurrentLimitComboBox.MouseLeave += new System.EventHandler(this.LowBattThresholdComboBox_MouseLeave);
+            this.DCOUTCurrentLimitComboBox.SelectedIndexChanged += new System.EventHandler(this.DCOUTCurrentLimitComboBox_SelectedIndexChanged);
+            this.DCOUTCurrentLimitComboBox.MouseEnter += new System.EventHandler(this.DCOUTCurrentLimitComboBox_MouseEnter);
+            this.DCOUTCurrentLimitComboBox.MouseLeave += new System.EventHandler(this.DCOUTCurrentLimitComboBox_MouseLeave);
             //
             // lblInputCurrentLimit
             //
@@ -1037,8 +1037,8 @@ namespace BQ2415x11
             this.comboBoxMaximumChargeCurrent.Size = new System.Drawing.Size(150, 21);
             this.comboBoxMaximumChargeCurrent.TabIndex = 8;
             this.comboBoxMaximumChargeCurrent.SelectedIndexChanged += new System.EventHandler(this.comboBoxMaximumChargeCurrent_SelectedIndexChanged);
-            this.comboBoxMaximumChargeCurrent.MouseEnter += new System.EventHandler(this.comboBoxMaximumChargeCurrentSenseVoltage_MouseEnter);
-            this.comboBoxMaximumChargeCurrent.MouseLeave += new System.EventHandler(this.comboBoxMaximumChargeCurrentSenseVoltage_MouseLeave);
+            this.comboBoxMaximumChargeCurrent.MouseEnter += new System.EventHandler(this.comboBoxMaximumChargeCurrent_MouseEnter);
+            this.comboBoxMaximumChargeCurrent.MouseLeave += new System.EventHandler(this.comboBoxMaximumChargeCurrent_MouseLeave);
             //
             // labelWeakBatteryVoltageThreshold
             //
@@ -1047,16 +1047,16 @@ namespace BQ2415x11
             this.labelWeakBatteryVoltageThreshold.Name = "labelWeakBatteryVoltageThreshold";
             this.labelWeakBatteryVoltageThreshold.Text = "Weak Battery Voltage Threshold";
             //
-            // WeakBatteryVoltageThreshodComboBox
+            // WeakBatteryVoltageThresholdComboBox
             //
-            this.WeakBatteryVoltageThreshodComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.WeakBatteryVoltageThreshodComboBox.Location = new System.Drawing.Point(210, 265);
-            this.WeakBatteryVoltageThreshodComboBox.Name = "WeakBatteryVoltageThreshodComboBox";
-            this.WeakBatteryVoltageThreshodComboBox.Size = new System.Drawing.Size(150, 21);
-            this.WeakBatteryVoltageThreshodComboBox.TabIndex = 9;
-            this.WeakBatteryVoltageThreshodComboBox.SelectedIndexChanged += new System.EventHandler(this.WeakBatteryVoltageThreshodComboBox_SelectedIndexChanged);
-            this.WeakBatteryVoltageThreshodComboBox.MouseEnter += new System.EventHandler(this.WeakBatteryVoltageThreshodComboBox_MouseEnter);
-            this.WeakBatteryVoltageThreshodComboBox.MouseLeave += new System.EventHandler(this.WeakBatteryVoltageThreshodComboBox_MouseLeave);
+            this.WeakBatteryVoltageThresholdComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.WeakBatteryVoltageThresholdComboBox.Location = new System.Drawing.Point(210, 265);
+            this.WeakBatteryVoltageThresholdComboBox.Name = "WeakBatteryVoltageThresholdComboBox";
+            this.WeakBatteryVoltageThresholdComboBox.Size = new System.Drawing.Size(150, 21);
+            this.WeakBatteryVoltageThresholdComboBox.TabIndex = 9;
+            this.WeakBatteryVoltageThresholdComboBox.SelectedIndexChanged += new System.EventHandler(this.WeakBatteryVoltageThresholdComboBox_SelectedIndexChanged);
+            this.WeakBatteryVoltageThresholdComboBox.MouseEnter += new System.EventHandler(this.WeakBatteryVoltageThresholdComboBox_MouseEnter);
+            this.WeakBatteryVoltageThresholdComboBox.MouseLeave += new System.EventHandler(this.WeakBatteryVoltageThresholdComboBox_MouseLeave);
             //
             // labelSafetyTimerLimit
             //
@@ -1345,8 +1345,8 @@ namespace BQ2415x11
         private System.Windows.Forms.ToolStripMenuItem highLightedNotSynchronizedToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem highLightedNotSynchronizedTextToolStripMenuItem;
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripButton toolStripButton3;
-        private System.Windows.Forms.ToolStripComboBox toolStripComboBox1;
+        private System.Windows.Forms.ToolStripButton ReadAllToolStripButton;
+        private System.Windows.Forms.ToolStripComboBox AutoReadRateComboBox;
         private System.Windows.Forms.ToolStripButton AutoReadButton;
         private System.Windows.Forms.ToolStripButton ImmediateUpdatesButton;
         private System.Windows.Forms.ToolStripButton SpecSheetButton;
@@ -1415,7 +1415,7 @@ namespace BQ2415x11
         private System.Windows.Forms.Label labelMaximumChargeCurrent;
         private System.Windows.Forms.ComboBox comboBoxMaximumChargeCurrent;
         private System.Windows.Forms.Label labelWeakBatteryVoltageThreshold;
-        private System.Windows.Forms.ComboBox WeakBatteryVoltageThreshodComboBox;
+        private System.Windows.Forms.ComboBox WeakBatteryVoltageThresholdComboBox;
         private System.Windows.Forms.Label labelSafetyTimerLimit;
         private System.Windows.Forms.ComboBox SafetyTimerLimitcomboBox;
         private System.Windows.Forms.Label labelTSFaultMode;

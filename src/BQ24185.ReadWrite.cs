@@ -129,7 +129,7 @@ namespace BQ2415x11
 		/// Dependent boxes write their bits only while bit 4 of digital test register 0x01 is set.
 		/// Otherwise the click changes nothing on the register.
 		/// </summary>
-		private void BistDeglicthDependentCheckBox_Click(Control c)
+		private void BistDeglitchDependentCheckBox_Click(Control c)
 		{
 			if(dt.DigTestRegs.GetBitState(0x01, 4) == Registers.BitStates.SET) GeneralCheckBox_Click(c);
 		}
@@ -238,10 +238,10 @@ namespace BQ2415x11
 		/// <summary>
 		/// Exactly one of the two labels is visible at a time.
 		/// </summary>
-		private void SetSoftTrimEnabledState(bool x)
+		private void SetSoftTrimEnabledState(bool soft_trim)
 		{
-			st.EEPROMRegsLabel.Visible = !x;
-			st.SoftTrimRegsLabel.Visible = x;
+			st.EEPROMRegsLabel.Visible = !soft_trim;
+			st.SoftTrimRegsLabel.Visible = soft_trim;
 		}
 		/// <summary>
 		/// Each call adds another pair of mouse handlers and appends this bit to the control's
@@ -451,12 +451,12 @@ namespace BQ2415x11
 		private void ReadAllUserRegs_BurstMode(Registers the_regs)
 		{
 			usb_swiss_army_knife.USBCommand cmd = new usb_swiss_army_knife.USBCommand(usb_swiss_army_knife.USBCommands.GP_I2C_READ, 15);
-			byte ic = 0xF4;
+			byte command_code = 0xF4;
 			byte i2c_addr = (byte)(i2c_address * 2);
 			byte wait_flags = 1;
 			byte start_reg = 0;
 			byte end_reg = (byte)(UserRegs.RegCount-1);
-			cmd.data[0] = ic;
+			cmd.data[0] = command_code;
 			cmd.data[1] = i2c_addr;
 			cmd.data[2] = wait_flags;
 			cmd.data[3] = start_reg;

@@ -114,7 +114,7 @@ namespace BQ2415x11
             }
         }
 
-        private void comboBoxMaximumChargeCurrentSenseVoltage_MouseEnter(object sender, System.EventArgs e)
+        private void comboBoxMaximumChargeCurrent_MouseEnter(object sender, System.EventArgs e)
         {
             int i;
             for (i = 4; i < 8; i++)
@@ -147,7 +147,7 @@ namespace BQ2415x11
             SetStatusDefault();
         }
 
-        private void comboBoxMaximumChargeCurrentSenseVoltage_MouseLeave(object sender, System.EventArgs e)
+        private void comboBoxMaximumChargeCurrent_MouseLeave(object sender, System.EventArgs e)
         {
             int i;
             for (i = 4; i < 8; i++)
@@ -556,23 +556,23 @@ namespace BQ2415x11
 
         #region toolStrip1
 
-        private void toolStripComboBox1_Click(object sender, System.EventArgs e)
+        private void AutoReadRateComboBox_Click(object sender, System.EventArgs e)
         {
 
         }
 
-        private void toolStripComboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void AutoReadRateComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // The four entries map to 1, 5, 10 and 20 seconds. Any other index leaves the interval
             // unchanged.
-            if (toolStripComboBox1.SelectedIndex == 0) StatusTimer.Interval = 1000;
-            else if (toolStripComboBox1.SelectedIndex == 1) StatusTimer.Interval = 5000;
-            else if (toolStripComboBox1.SelectedIndex == 2) StatusTimer.Interval = 10000;
-            else if (toolStripComboBox1.SelectedIndex == 3) StatusTimer.Interval = 20000;
+            if (AutoReadRateComboBox.SelectedIndex == 0) StatusTimer.Interval = 1000;
+            else if (AutoReadRateComboBox.SelectedIndex == 1) StatusTimer.Interval = 5000;
+            else if (AutoReadRateComboBox.SelectedIndex == 2) StatusTimer.Interval = 10000;
+            else if (AutoReadRateComboBox.SelectedIndex == 3) StatusTimer.Interval = 20000;
         }
         #endregion
 
-        private void toolStripButton3_Click(object sender, System.EventArgs e)
+        private void ReadAllToolStripButton_Click(object sender, System.EventArgs e)
         {
             // The toolbar button uses the same code path as Read All, passing no sender.
             ReadAll_Click(null, null);
@@ -583,30 +583,30 @@ namespace BQ2415x11
 
         #region "Weak Battery Voltage Events"
 
-        private void WeakBatteryVoltageThreshodComboBox_MouseEnter(object sender, System.EventArgs e)
+        private void WeakBatteryVoltageThresholdComboBox_MouseEnter(object sender, System.EventArgs e)
         {
             UserRegs.ModifyBitColor(8, 4, Registers.BitColor.Highlight2);
             UserRegs.ModifyBitColor(8, 5, Registers.BitColor.Highlight2);
         }
 
-        private void WeakBatteryVoltageThreshodComboBox_MouseLeave(object sender, System.EventArgs e)
+        private void WeakBatteryVoltageThresholdComboBox_MouseLeave(object sender, System.EventArgs e)
         {
             // This leave handler also skips SetStatusDefault.
             UserRegs.ModifyBitColor(8, 4, Registers.BitColor.Highlight5);
             UserRegs.ModifyBitColor(8, 5, Registers.BitColor.Highlight5);
         }
 
-        private void WeakBatteryVoltageThreshodComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void WeakBatteryVoltageThresholdComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             Int64 val = UserRegs.GetRegisterValue(0x08);
 
             // Bits 4-5 are compared with the selection, and the register is rewritten only on a
             // mismatch.
-            if (((val >> 4) & 0X03) != WeakBatteryVoltageThreshodComboBox.SelectedIndex)
+            if (((val >> 4) & 0X03) != WeakBatteryVoltageThresholdComboBox.SelectedIndex)
             {
                 // 0xCF clears bits 4-5 for the two-bit threshold index. The four items added at
                 // startup map to indexes 0-3.
-                val = (val & 0XCF) | ((Byte)(WeakBatteryVoltageThreshodComboBox.SelectedIndex << 4));
+                val = (val & 0XCF) | ((Byte)(WeakBatteryVoltageThresholdComboBox.SelectedIndex << 4));
                 UserRegs.SetRegisterValue(8, val);
                 UpdateShadow(8);
             }
@@ -685,7 +685,7 @@ namespace BQ2415x11
 
             // The selection and the interval are both set to the one-second entry, so the timer
             // agrees with the displayed rate before auto-read starts.
-            toolStripComboBox1.SelectedIndex = 0;
+            AutoReadRateComboBox.SelectedIndex = 0;
             StatusTimer.Interval = 1000;
 
 
@@ -705,10 +705,10 @@ namespace BQ2415x11
             #endregion
 
             #region "StatusControl0x00: Battery Weak"
-            WeakBatteryVoltageThreshodComboBox.Items.Add("3.4V");
-            WeakBatteryVoltageThreshodComboBox.Items.Add("3.5V");
-            WeakBatteryVoltageThreshodComboBox.Items.Add("3.6V");
-            WeakBatteryVoltageThreshodComboBox.Items.Add("3.7V");
+            WeakBatteryVoltageThresholdComboBox.Items.Add("3.4V");
+            WeakBatteryVoltageThresholdComboBox.Items.Add("3.5V");
+            WeakBatteryVoltageThresholdComboBox.Items.Add("3.6V");
+            WeakBatteryVoltageThresholdComboBox.Items.Add("3.7V");
 
             #endregion
 

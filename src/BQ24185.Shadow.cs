@@ -124,14 +124,14 @@ namespace BQ2415x11
                     // shown only when that bit is about to be written as set.
                     if ((the_regs.GetRegisterValue(reg_num) & 0x20L) != 0)
                     {
-                        DialogResult add_high = MessageBox.Show("This write will set the Quick I2C mode.\nThe USB to GPIO Adapter Firmware does not support this mode of operation.\nSetting this mode will cause all further I2C accesses to fail until the device is reset.\nDo you want to continue with this register write?\nYes Enters Quick I2C Mode.\nNo Clears the Quick I2C Mode bit before the write.\nCancel aborts the write all together.","Entering Quick I2C Mode...", MessageBoxButtons.YesNoCancel , MessageBoxIcon.Question);
-                        if (add_high == DialogResult.Cancel)
+                        DialogResult answer = MessageBox.Show("This write will set the Quick I2C mode.\nThe USB to GPIO Adapter Firmware does not support this mode of operation.\nSetting this mode will cause all further I2C accesses to fail until the device is reset.\nDo you want to continue with this register write?\nYes Enters Quick I2C Mode.\nNo Clears the Quick I2C Mode bit before the write.\nCancel aborts the write all together.","Entering Quick I2C Mode...", MessageBoxButtons.YesNoCancel , MessageBoxIcon.Question);
+                        if (answer == DialogResult.Cancel)
                         {
                             // Cancel leaves the shadow, the device and the bit colours untouched,
                             // so the edit stays pending.
                             return;
                         }
-                        else if (add_high == DialogResult.No)
+                        else if (answer == DialogResult.No)
                         {
                             // No clears only the Quick I2C bit and continues, so the other bits of
                             // the register are still written.
@@ -207,22 +207,22 @@ namespace BQ2415x11
 
         private void TerminationCurrentComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int temp = ((ComboBox)sender).SelectedIndex;
-            long test_reg = UserRegs.GetRegisterValue(4);
-            if ((test_reg & 0x7) != temp)
+            int index = ((ComboBox)sender).SelectedIndex;
+            long reg_value = UserRegs.GetRegisterValue(4);
+            if ((reg_value & 0x7) != index)
             {
-                setRegWithNewValue(4, temp, 0, 0xF << 3);
+                setRegWithNewValue(4, index, 0, 0xF << 3);
                 UpdateShadow(4, false);
             }
         }
 
         private void ChargeCurrentComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int temp = this.ChargeCurrentComboBox.SelectedIndex;
-            long test_reg = UserRegs.GetRegisterValue(4);
-            if (((test_reg >> 3) & 0xF) != temp)
+            int index = this.ChargeCurrentComboBox.SelectedIndex;
+            long reg_value = UserRegs.GetRegisterValue(4);
+            if (((reg_value >> 3) & 0xF) != index)
             {
-                setRegWithNewValue(4, temp, 3, 7);
+                setRegWithNewValue(4, index, 3, 7);
                 UpdateShadow(4, false);
             }
         }

@@ -42,18 +42,18 @@ namespace BQ2415x11
 		/// </summary>
 		private void executeScriptFileToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			OpenFileDialog sfd = new OpenFileDialog();
-			sfd.CheckFileExists = true;
-			sfd.CheckPathExists = true;
-			sfd.DereferenceLinks = true;
-			sfd.Multiselect = false;
-			sfd.RestoreDirectory = true;
-			sfd.SupportMultiDottedExtensions = true;
-			sfd.Title = "Script to Execute...";
-			sfd.ValidateNames = true;
-			if (sfd.ShowDialog() == DialogResult.OK)
+			OpenFileDialog ofd = new OpenFileDialog();
+			ofd.CheckFileExists = true;
+			ofd.CheckPathExists = true;
+			ofd.DereferenceLinks = true;
+			ofd.Multiselect = false;
+			ofd.RestoreDirectory = true;
+			ofd.SupportMultiDottedExtensions = true;
+			ofd.Title = "Script to Execute...";
+			ofd.ValidateNames = true;
+			if (ofd.ShowDialog() == DialogResult.OK)
 			{
-				System.IO.Stream s = sfd.OpenFile();
+				System.IO.Stream s = ofd.OpenFile();
 				if (s != null)
 				{
 					// Read the scriptfile
@@ -479,9 +479,9 @@ namespace BQ2415x11
 			}
 		}
 
-		private void ParseError(string[] lines, int lin_num, string failure)
+		private void ParseError(string[] lines, int line_num, string failure)
 		{
-			MessageBox.Show("Syntax Error in Line number " + lin_num.ToString() + " Detected.\n" + lines[lin_num] + "\n" + failure, "Script Error...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show("Syntax Error in Line number " + line_num.ToString() + " Detected.\n" + lines[line_num] + "\n" + failure, "Script Error...", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
 		#region TestMode Methods
@@ -541,11 +541,11 @@ namespace BQ2415x11
 			}
 		}
 
-		private void tmAutoResetRate_ValueChanged(object sender, System.EventArgs e)
+		private void tmAutoUpdateRate_ValueChanged(object sender, System.EventArgs e)
 		{
 			// The rate is given in seconds. For example, 0.5 gives 500 ms. Anything below 0.001 s
 			// gives 0, which the timer rejects.
-			this.tmAutoUpdateTimer.Interval = (int)(tm.AutoUpdatRate.Value * 1000);
+			this.tmAutoUpdateTimer.Interval = (int)(tm.AutoUpdateRate.Value * 1000);
 		}
 
 		private void tmAutoUpdatePulse_Tick(object sender, System.EventArgs e)
@@ -629,20 +629,20 @@ namespace BQ2415x11
 		{
 			if (tm.EnableAutoUpdates.Checked)
 			{
-				tm.AutoUpdatRate.Enabled = true;
+				tm.AutoUpdateRate.Enabled = true;
 				tm.AutoUpdateAddress.Enabled = true;
 				tm.AutoUpdateCount.Enabled = true;
 
 				// The interval is set before Start. The direct call polls at once instead of
 				// waiting a full interval.
-				this.tmAutoUpdateTimer.Interval = (int)(tm.AutoUpdatRate.Value * 1000);
+				this.tmAutoUpdateTimer.Interval = (int)(tm.AutoUpdateRate.Value * 1000);
 				this.tmAutoUpdateTimer.Start();
 				tmAutoUpdateTimer_Tick(this.ResetTimer, null);
 			}
 			else
 			{
-				tm.AutoUpdatRate.Enabled = false;
-				tm.AutoUpdatRate.Enabled = false;
+				tm.AutoUpdateRate.Enabled = false;
+				tm.AutoUpdateRate.Enabled = false;
 				tm.AutoUpdateAddress.Enabled = false;
 				tm.AutoUpdateCount.Enabled = false;
 
@@ -957,12 +957,12 @@ namespace BQ2415x11
 			RegistersTag regs_tag = (RegistersTag)the_regs.Tag;
 			// field_list is indexed by register and bit. A null entry means no control is bound to
 			// that bit.
-			ControlAssociation ctl_ass = regs_tag.field_list[e.reg, e.bit];
-			if (ctl_ass != null)
+			ControlAssociation ctrl_assoc = regs_tag.field_list[e.reg, e.bit];
+			if (ctrl_assoc != null)
 			{
-				for (int i = 0; i < ctl_ass.ctrls.Length; ++ i)
+				for (int i = 0; i < ctrl_assoc.ctrls.Length; ++ i)
 				{
-					ctl_ass.ctrls[i].DoResponse(the_regs, ctl_ass.ctrls[i]);
+					ctrl_assoc.ctrls[i].DoResponse(the_regs, ctrl_assoc.ctrls[i]);
 					// UpdateShadow runs once for each bound control, not once for each bit.
 					UpdateShadow(e.reg, false, (TI_Controls.Registers.Registers)sender);
 				}

@@ -304,20 +304,20 @@ namespace BQ2415x11
             }
         }
 
-        private void LowBattThresholdComboBox_MouseLeave(object sender, EventArgs e)
+        private void DCOUTCurrentLimitComboBox_MouseLeave(object sender, EventArgs e)
         {
             UserRegs.ModifyBitColor(1, 4, Registers.BitColor.Unchecked);
             UserRegs.ModifyBitColor(1, 5, Registers.BitColor.Unchecked);
             SetStatusDefault();
         }
 
-        private void LowBattThresholdComboBox_MouseEnter(object sender, EventArgs e)
+        private void DCOUTCurrentLimitComboBox_MouseEnter(object sender, EventArgs e)
         {
             UserRegs.ModifyBitColor(1, 4, Registers.BitColor.Checked);
             UserRegs.ModifyBitColor(1, 5, Registers.BitColor.Checked);
         }
 
-        private void LowBattThresholdComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void DCOUTCurrentLimitComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             Int64 dataout = UserRegs.GetRegisterValue(1);
             if (((dataout >> 4) & 0x03) != DCOUTCurrentLimitComboBox.SelectedIndex)
@@ -435,9 +435,9 @@ namespace BQ2415x11
         {
             int regField;
             Int64 regValue;
-            int modetemp;
+            int maxChargeCurrent;
             int thrtemp;
-            int battreg, maqcc;
+            int battreg, chargeCurrent;
             // Registers 0 through 8 are mapped. Bit changes in any other register are ignored.
             switch (e.reg)
             {
@@ -678,10 +678,10 @@ namespace BQ2415x11
                                 ((ErrorProvider)ChargeCurrentComboBox.Tag).SetError(ChargeCurrentComboBox, "");
                                 // Bits 6:3 give 0..15, and values above 10 show as index 10.
                                 // Example: 0x7F >> 3 & 0xF = 15, which becomes 10.
-                                maqcc = (Int16)((UserRegs.GetRegisterValue(e.reg) >> 3) & 0xF);
-                                if (maqcc > 10)
-                                    maqcc = 10;
-                                ChargeCurrentComboBox.SelectedIndex = maqcc;
+                                chargeCurrent = (Int16)((UserRegs.GetRegisterValue(e.reg) >> 3) & 0xF);
+                                if (chargeCurrent > 10)
+                                    chargeCurrent = 10;
+                                ChargeCurrentComboBox.SelectedIndex = chargeCurrent;
                                 break;
                             }
                         case 7:
@@ -768,18 +768,18 @@ namespace BQ2415x11
 								if (ic==0x38)
 								{
 									// Bits 7:4 give 0..15, and values above 10 show as index 10.
-									modetemp = (Int16)((UserRegs.GetRegisterValue(e.reg) >> 4) & 0xF);
-									if (modetemp > 10)
-										modetemp = 10;
-									comboBoxMaximumChargeCurrent.SelectedIndex = modetemp;
+									maxChargeCurrent = (Int16)((UserRegs.GetRegisterValue(e.reg) >> 4) & 0xF);
+									if (maxChargeCurrent > 10)
+										maxChargeCurrent = 10;
+									comboBoxMaximumChargeCurrent.SelectedIndex = maxChargeCurrent;
 								}
 								else
 								{
 									//standard battery voltage
-									modetemp = (Int16)((UserRegs.GetRegisterValue(e.reg) >> 4) & 0xF);
-									if (modetemp > 10)
-										modetemp = 10;
-									comboBoxMaximumChargeCurrent.SelectedIndex = modetemp;
+									maxChargeCurrent = (Int16)((UserRegs.GetRegisterValue(e.reg) >> 4) & 0xF);
+									if (maxChargeCurrent > 10)
+										maxChargeCurrent = 10;
+									comboBoxMaximumChargeCurrent.SelectedIndex = maxChargeCurrent;
                                 }
                                 break;
                             }
@@ -866,13 +866,13 @@ namespace BQ2415x11
                                 // Bits 5:4 map one to one onto indices 0..3.
                                 thrtemp = (int)((UserRegs.GetRegisterValue(e.reg) >> 4) & 0x3);
                                 if (thrtemp == 0)
-                                    WeakBatteryVoltageThreshodComboBox.SelectedIndex = 0;
+                                    WeakBatteryVoltageThresholdComboBox.SelectedIndex = 0;
                                 else if (thrtemp == 1)
-                                    WeakBatteryVoltageThreshodComboBox.SelectedIndex = 1;
+                                    WeakBatteryVoltageThresholdComboBox.SelectedIndex = 1;
                                 else if (thrtemp == 2)
-                                    WeakBatteryVoltageThreshodComboBox.SelectedIndex = 2;
+                                    WeakBatteryVoltageThresholdComboBox.SelectedIndex = 2;
                                 else if (thrtemp == 3)
-                                    WeakBatteryVoltageThreshodComboBox.SelectedIndex = 3;
+                                    WeakBatteryVoltageThresholdComboBox.SelectedIndex = 3;
                                 break;
                             }
                     }

@@ -86,7 +86,7 @@ namespace BQ2415x11
             tm.LowState.Click += new EventHandler(LowState_Click);
             tm.ClearMemory.Click += new EventHandler(ClearMemory_Click);
             tm.EnableAutoUpdates.CheckedChanged += new EventHandler(tmAutoUpdateEnable_CheckedChanged);
-            tm.AutoUpdatRate.ValueChanged += new EventHandler(tmAutoResetRate_ValueChanged);
+            tm.AutoUpdateRate.ValueChanged += new EventHandler(tmAutoUpdateRate_ValueChanged);
             tm.Closing += new CancelEventHandler(tm_Closing);
             dt.Closing += new CancelEventHandler(dt_Closing);
             mc.Closing += new CancelEventHandler(mc_Closing);
@@ -103,7 +103,7 @@ namespace BQ2415x11
             CheckBox[] dependents = { dt.UVLoBCheckBox, dt.BGGoodCheckBox, dt.ValidCheckBox, dt.EnClkCheckBox, dt.SignalInCheckBox };
             int[] dependent_bits = { 0, 1, 2, 3, 5 };
             for (int i = 0; i < dependents.Length; i++)
-                BindBit(dt.DigTestRegs, 1, dependent_bits[i], new ControlAction(BistDeglicthDependentCheckBox_Click), new ControlResponse(CheckBox_BitChanged), dependents[i]);
+                BindBit(dt.DigTestRegs, 1, dependent_bits[i], new ControlAction(BistDeglitchDependentCheckBox_Click), new ControlResponse(CheckBox_BitChanged), dependents[i]);
 
             // The k-th output-data lamp, in the order of the configuration file, shows bit k % 8
             // of register k / 8.

@@ -39,8 +39,8 @@ namespace BQ2415x11
             this.AutoUpdateGroup = new System.Windows.Forms.GroupBox();
             this.EnableAutoUpdates = new System.Windows.Forms.CheckBox();
             this.AutoUpdateStrobeLED = new LEDControl.LEDControl();
-            this.AutoUpdatRateLabel = new System.Windows.Forms.Label();
-            this.AutoUpdatRate = new System.Windows.Forms.NumericUpDown();
+            this.AutoUpdateRateLabel = new System.Windows.Forms.Label();
+            this.AutoUpdateRate = new System.Windows.Forms.NumericUpDown();
             this.AutoUpdateAddressLabel = new System.Windows.Forms.Label();
             this.AutoUpdateAddress = new System.Windows.Forms.NumericUpDown();
             this.AutoUpdateCountLabel = new System.Windows.Forms.Label();
@@ -48,7 +48,7 @@ namespace BQ2415x11
             this.ClockGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ClockCount)).BeginInit();
             this.AutoUpdateGroup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.AutoUpdatRate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AutoUpdateRate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.AutoUpdateAddress)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.AutoUpdateCount)).BeginInit();
             this.SuspendLayout();
@@ -161,8 +161,8 @@ namespace BQ2415x11
             // AutoUpdateGroup
             this.AutoUpdateGroup.Controls.Add(this.EnableAutoUpdates);
             this.AutoUpdateGroup.Controls.Add(this.AutoUpdateStrobeLED);
-            this.AutoUpdateGroup.Controls.Add(this.AutoUpdatRateLabel);
-            this.AutoUpdateGroup.Controls.Add(this.AutoUpdatRate);
+            this.AutoUpdateGroup.Controls.Add(this.AutoUpdateRateLabel);
+            this.AutoUpdateGroup.Controls.Add(this.AutoUpdateRate);
             this.AutoUpdateGroup.Controls.Add(this.AutoUpdateAddressLabel);
             this.AutoUpdateGroup.Controls.Add(this.AutoUpdateAddress);
             this.AutoUpdateGroup.Controls.Add(this.AutoUpdateCountLabel);
@@ -186,24 +186,24 @@ namespace BQ2415x11
             this.AutoUpdateStrobeLED.Name = "AutoUpdateStrobeLED";
             this.AutoUpdateStrobeLED.Size = new System.Drawing.Size(16, 16);
             this.AutoUpdateStrobeLED.TabIndex = 1;
-            // AutoUpdatRateLabel
-            this.AutoUpdatRateLabel.AutoSize = true;
-            this.AutoUpdatRateLabel.Location = new System.Drawing.Point(12, 52);
-            this.AutoUpdatRateLabel.Name = "AutoUpdatRateLabel";
-            this.AutoUpdatRateLabel.Size = new System.Drawing.Size(47, 13);
-            this.AutoUpdatRateLabel.TabIndex = 2;
-            this.AutoUpdatRateLabel.Text = "Rate (s)";
-            // AutoUpdatRate
-            this.AutoUpdatRate.DecimalPlaces = 1;
-            this.AutoUpdatRate.Enabled = false;
-            this.AutoUpdatRate.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
-            this.AutoUpdatRate.Location = new System.Drawing.Point(110, 50);
-            this.AutoUpdatRate.Maximum = new decimal(new int[] { 60, 0, 0, 0 });
-            this.AutoUpdatRate.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
-            this.AutoUpdatRate.Name = "AutoUpdatRate";
-            this.AutoUpdatRate.Size = new System.Drawing.Size(80, 20);
-            this.AutoUpdatRate.TabIndex = 3;
-            this.AutoUpdatRate.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            // AutoUpdateRateLabel
+            this.AutoUpdateRateLabel.AutoSize = true;
+            this.AutoUpdateRateLabel.Location = new System.Drawing.Point(12, 52);
+            this.AutoUpdateRateLabel.Name = "AutoUpdateRateLabel";
+            this.AutoUpdateRateLabel.Size = new System.Drawing.Size(47, 13);
+            this.AutoUpdateRateLabel.TabIndex = 2;
+            this.AutoUpdateRateLabel.Text = "Rate (s)";
+            // AutoUpdateRate
+            this.AutoUpdateRate.DecimalPlaces = 1;
+            this.AutoUpdateRate.Enabled = false;
+            this.AutoUpdateRate.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.AutoUpdateRate.Location = new System.Drawing.Point(110, 50);
+            this.AutoUpdateRate.Maximum = new decimal(new int[] { 60, 0, 0, 0 });
+            this.AutoUpdateRate.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.AutoUpdateRate.Name = "AutoUpdateRate";
+            this.AutoUpdateRate.Size = new System.Drawing.Size(80, 20);
+            this.AutoUpdateRate.TabIndex = 3;
+            this.AutoUpdateRate.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // AutoUpdateAddressLabel
             this.AutoUpdateAddressLabel.AutoSize = true;
             this.AutoUpdateAddressLabel.Location = new System.Drawing.Point(12, 79);
@@ -255,7 +255,7 @@ namespace BQ2415x11
             ((System.ComponentModel.ISupportInitialize)(this.ClockCount)).EndInit();
             this.AutoUpdateGroup.ResumeLayout(false);
             this.AutoUpdateGroup.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.AutoUpdatRate)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AutoUpdateRate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.AutoUpdateAddress)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.AutoUpdateCount)).EndInit();
             this.ResumeLayout(false);
@@ -278,8 +278,8 @@ namespace BQ2415x11
         private System.Windows.Forms.GroupBox AutoUpdateGroup;
         public System.Windows.Forms.CheckBox EnableAutoUpdates;
         public LEDControl.LEDControl AutoUpdateStrobeLED;
-        private System.Windows.Forms.Label AutoUpdatRateLabel;
-        public System.Windows.Forms.NumericUpDown AutoUpdatRate;
+        private System.Windows.Forms.Label AutoUpdateRateLabel;
+        public System.Windows.Forms.NumericUpDown AutoUpdateRate;
         private System.Windows.Forms.Label AutoUpdateAddressLabel;
         public System.Windows.Forms.NumericUpDown AutoUpdateAddress;
         private System.Windows.Forms.Label AutoUpdateCountLabel;

@@ -41,7 +41,7 @@ namespace BQ24185.Tests
                 Get<Button>(form, "ReadAllButton").PerformClick();
                 Assert.Equal("4.20 V", Get<ComboBox>(form, "BattRegulationVoltageComboBox").Text);
                 SetChip(form, 7, 0x60);
-                Get<ToolStripButton>(form, "toolStripButton3").PerformClick();
+                Get<ToolStripButton>(form, "ReadAllToolStripButton").PerformClick();
                 Assert.Equal(3, Get<ComboBox>(form, "SafetyTimerLimitcomboBox").SelectedIndex);
                 SetChip(form, 1, 0x04);
                 Get<Button>(form, "SampleStatusNowButton").PerformClick();
@@ -141,7 +141,7 @@ namespace BQ24185.Tests
                     new { Name = "comboBoxMaximumBatteryRegulationVoltage", Index = 12 },
                     new { Name = "comboBoxMaximumChargeCurrent", Index = 10 },
                     new { Name = "SafetyTimerLimitcomboBox", Index = 2 },
-                    new { Name = "WeakBatteryVoltageThreshodComboBox", Index = 3 },
+                    new { Name = "WeakBatteryVoltageThresholdComboBox", Index = 3 },
                 };
                 foreach (var c in combos)
                     Get<ComboBox>(form, c.Name).SelectedIndex = c.Index;
@@ -209,7 +209,7 @@ namespace BQ24185.Tests
                 var form = Start();
                 var timer = Get<Timer>(form, "StatusTimer");
                 var lamp = Get<Led>(form, "PeriodicStrobeLED");
-                Get<ToolStripComboBox>(form, "toolStripComboBox1").SelectedIndex = 2;
+                Get<ToolStripComboBox>(form, "AutoReadRateComboBox").SelectedIndex = 2;
                 Assert.Equal(10000, timer.Interval);
                 Get<NumericUpDown>(form, "PeriodicUpdateRate").Value = 1;
                 Get<NumericUpDown>(form, "PeriodicUpdateRate").Value = 2;

@@ -251,9 +251,9 @@ namespace BQ24185.Tests
                 var timer = Get<Timer>(form, "tmAutoUpdateTimer");
                 SetChip(form, 33, 0x0F);
                 tm.EnableAutoUpdates.Checked = true;
-                Assert.True(tm.AutoUpdatRate.Enabled && timer.Enabled);
+                Assert.True(tm.AutoUpdateRate.Enabled && timer.Enabled);
                 Assert.Equal(0x0FL, od.OutputDataRegs.GetRegisterValue(1));
-                tm.AutoUpdatRate.Value = 0.5m;
+                tm.AutoUpdateRate.Value = 0.5m;
                 Assert.Equal(500, timer.Interval);
                 SetChip(form, 2, 0x8C);
                 Wait(750);
@@ -266,7 +266,7 @@ namespace BQ24185.Tests
                 Assert.Equal(0x3CL, od.OutputDataRegs.GetRegisterValue(1));
                 Assert.Equal(0x8CL, Get<Registers>(form, "UserRegs").GetRegisterValue(2));
                 tm.EnableAutoUpdates.Checked = false;
-                Assert.False(tm.AutoUpdatRate.Enabled || timer.Enabled);
+                Assert.False(tm.AutoUpdateRate.Enabled || timer.Enabled);
                 form.Dispose();
             });
         }

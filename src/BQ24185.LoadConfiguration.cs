@@ -243,10 +243,10 @@ namespace BQ2415x11
             tm.TestModeRegs.NoSyncHighlightText = UserRegs.NoSyncHighlightText;
 
             // Update settings
-            AutoResetRate.Value = (decimal)config.ReadByte();
+            AutoResetRate.Value = config.ReadByte();
             // Any nonzero byte checks the box, including the -1 returned at the end of the file.
             AutoResetEnable.Checked = config.ReadByte() != 0;
-            PeriodicUpdateRate.Value = (decimal)config.ReadByte();
+            PeriodicUpdateRate.Value = config.ReadByte();
             PeriodicUpdates.Checked = config.ReadByte() != 0;
 
             // Sense resistor choices

@@ -165,8 +165,7 @@ namespace BQ2415x11
 			{
 				if(tm.TestModeRegs.GetBitState(0x00, 0x00) == Registers.BitStates.SET)
 				{
-					DialogResult dr = MessageBox.Show("SOFT_TRIM Mode cannot be entered while DIG_TEST mode is active.\nWould you like to disable DIG_TEST mode and enter SOFT_TRIM mode?", "Illegal Mode Change...", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-					if(dr == DialogResult.No) 
+					if(MessageBox.Show("SOFT_TRIM Mode cannot be entered while DIG_TEST mode is active.\nWould you like to disable DIG_TEST mode and enter SOFT_TRIM mode?", "Illegal Mode Change...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					{
 						cb.Checked = false;
 						return;
@@ -207,8 +206,7 @@ namespace BQ2415x11
 			{
 				if(tm.TestModeRegs.GetBitState(0x00, 0x01) == Registers.BitStates.SET) // soft trim is enabled so do not allow dig test to be enabled
 				{
-					DialogResult dr = MessageBox.Show("DIG_TEST Mode cannot be entered while SOFT_TRIM mode is active.\nWould you like to disable SOFT_TRIM mode and enter DIG_TEST mode?", "Illegal Mode Change...", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-					if(dr == DialogResult.No) 
+					if(MessageBox.Show("DIG_TEST Mode cannot be entered while SOFT_TRIM mode is active.\nWould you like to disable SOFT_TRIM mode and enter DIG_TEST mode?", "Illegal Mode Change...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					{
 						cb.Checked = false;
 						return;
@@ -315,7 +313,6 @@ namespace BQ2415x11
 		/// </summary>
 		private void enableTestModeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			int temp_select = i2c_address;
 			if(enableTestModeToolStripMenuItem.Checked)
 			{
 				DialogResult dr = DialogResult.Yes;
@@ -327,8 +324,8 @@ namespace BQ2415x11
 					// repeats only while the user keeps answering Yes to the retry prompt.
 					dr = DialogResult.No;
 					tm.shadow_regs[0] = (byte)(tm.shadow_regs[0] | 0x80);
-					usb.WriteI2CByte((byte)temp_select, 0x07, tm.shadow_regs[0]);
-					if((usb.ReadI2CByte((byte)temp_select, 0x07) & 0x80) == 0) 
+					usb.WriteI2CByte((byte)i2c_address, 0x07, tm.shadow_regs[0]);
+					if((usb.ReadI2CByte((byte)i2c_address, 0x07) & 0x80) == 0) 
 					{
 						dr = MessageBox.Show("Unable to enter Test Mode.\nCheck to make sure the CSOUT pin is pulled to a negative level.\nWould you like to try to enter test mode again?", "Test Mode Entry Failed...", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 						if(dr == DialogResult.No) 
@@ -367,7 +364,7 @@ namespace BQ2415x11
 					tm.ShowInTaskbar = false;	dt.ShowInTaskbar = false;	mc.ShowInTaskbar = false;	od.ShowInTaskbar = false;	st.ShowInTaskbar = false;
 					tm.Hide();					dt.Hide();					mc.Hide();					od.Hide();					st.Hide();
 					tm.shadow_regs[0] = (byte)(tm.shadow_regs[0] & ~0x80);
-					usb.WriteI2CByte((byte)temp_select, 0x07, tm.shadow_regs[0]);
+					usb.WriteI2CByte((byte)i2c_address, 0x07, tm.shadow_regs[0]);
 				}
 			}
 		}
@@ -409,7 +406,7 @@ namespace BQ2415x11
 		/// </summary>
 		private void RevertReg(Registers the_regs, int i)
 		{
-			RegistersTag rt = (RegistersTag)((Control)the_regs).Tag;
+			RegistersTag rt = (RegistersTag)the_regs.Tag;
 			UpdateFromReg = true;
 			the_regs.SetRegisterValue(i, rt.shadow[i]);
 			for(int j = 0; j < the_regs.BitCount; j++)
@@ -462,7 +459,7 @@ namespace BQ2415x11
 			cmd.data[3] = start_reg;
 			cmd.data[4] = end_reg;
 			usb.ExecuteUSBCommand(ref cmd);
-			RegistersTag t = (RegistersTag)((Control)the_regs).Tag;
+			RegistersTag t = (RegistersTag)the_regs.Tag;
 			for(int i = 0; i < UserRegs.RegCount; i++) t.shadow[i] = cmd.data[i+2];
 			for(int i = 0; i < UserRegs.RegCount; i++) RevertReg(the_regs, i);
 			if(!in_test_mode) 
@@ -470,8 +467,7 @@ namespace BQ2415x11
 				// Register 0x03 holds the revision in bits 0..2 and the vendor in bits 5..7. For
 				// 0x4A, the vendor is 2 and the revision is 2, shown as "Rev: 1.2".
 				int rev = t.shadow[0x03] & 0x07;
-				string down_rev = "BQ24185";
-				RevisionCodeStatusBar.Text = "  IC: " + down_rev + "   Vendor: " + ((t.shadow[0x03] >> 5) & 0x07).ToString() + "   Rev: 1." + rev.ToString();
+				RevisionCodeStatusBar.Text = "  IC: BQ24185   Vendor: " + ((t.shadow[0x03] >> 5) & 0x07).ToString() + "   Rev: 1." + rev.ToString();
 			}		
 		}
 		private void WriteAll_Click(object sender, EventArgs e)
@@ -498,7 +494,7 @@ namespace BQ2415x11
 		/// </summary>
 		private void ReadRegister(byte reg, Registers the_regs, long mask)
 		{
-			RegistersTag rt = (RegistersTag)((Control)the_regs).Tag;
+			RegistersTag rt = (RegistersTag)the_regs.Tag;
 			if(usb.USBConnected)
 			{
 				// rt.offset maps this register set's index onto the chip's register address.

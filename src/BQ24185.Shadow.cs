@@ -147,10 +147,9 @@ namespace BQ2415x11
                 if (tag.shadow[reg_num] != the_regs.GetRegisterValue(reg_num))
                 {
                     tag.shadow[reg_num] = (byte)the_regs.GetRegisterValue(reg_num);
-                    int i2c_a = i2c_address;
                     // The device register address is the index plus the offset of this register
                     // set.
-                    usb.WriteI2CByte((byte)i2c_a, (byte)(reg_num + tag.offset), (byte)the_regs.GetRegisterValue(reg_num));
+                    usb.WriteI2CByte((byte)i2c_address, (byte)(reg_num + tag.offset), (byte)the_regs.GetRegisterValue(reg_num));
                 }
                 for (int i = 0; i < the_regs.BitCount; i++)
                 {
@@ -197,8 +196,7 @@ namespace BQ2415x11
         {
             RegistersTag tag = (RegistersTag)the_regs.Tag;
             tag.shadow[reg_num] = (byte)the_regs.GetRegisterValue(reg_num);
-            int i2c_addr = i2c_address;
-            usb.WriteI2CByte((byte)i2c_addr, (byte)(reg_num + tag.offset), (byte)the_regs.GetRegisterValue(reg_num));
+            usb.WriteI2CByte((byte)i2c_address, (byte)(reg_num + tag.offset), (byte)the_regs.GetRegisterValue(reg_num));
             for (int i = 0; i < the_regs.BitCount; i++)
             {
                 the_regs.ModifyBitColor(reg_num, i, Registers.BitColor.Orange);

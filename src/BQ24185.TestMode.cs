@@ -516,14 +516,14 @@ namespace BQ2415x11
 			// first argument, and only the second argument differs.
 			tm.LowState.Checked = true;
 			tm.HighState.Checked = false;
-			usb.WriteGPIO((byte)128, (byte)0);
+			usb.WriteGPIO(128, 0);
 		}
 
 		private void HighState_Click(object sender, System.EventArgs e)
 		{
 			tm.LowState.Checked = false;
 			tm.HighState.Checked = true;
-			usb.WriteGPIO((byte)128, (byte)128);
+			usb.WriteGPIO(128, 128);
 		}
 		#endregion
 		
@@ -642,7 +642,6 @@ namespace BQ2415x11
 			else
 			{
 				tm.AutoUpdateRate.Enabled = false;
-				tm.AutoUpdateRate.Enabled = false;
 				tm.AutoUpdateAddress.Enabled = false;
 				tm.AutoUpdateCount.Enabled = false;
 
@@ -759,7 +758,7 @@ namespace BQ2415x11
 		{
 			tm.TestModeRegs.SetBitState(1, 7, TI_Controls.Registers.Registers.BitStates.Set);
 			// Sends the shadow copy of register 1 with bit 7 (0x80) ORed in, straight over I2C.
-			usb.WriteI2CByte((byte)i2c_address, (byte)1, (byte)((((RegistersTag)tm.TestModeRegs.Tag).shadow[1])|0x80));
+			usb.WriteI2CByte((byte)i2c_address, 1, (byte)((((RegistersTag)tm.TestModeRegs.Tag).shadow[1])|0x80));
 		}
 		#endregion
 
@@ -847,7 +846,7 @@ namespace BQ2415x11
 			ControlTag ctrl_tag = GetControlTag(c);
 			AddRegReference(ref ctrl_tag.action_regs, the_regs, reg, bit);
 			if (ctrl_act != null)
-				ctrl_tag.ctrl_act += new ControlAction(ctrl_act);
+				ctrl_tag.ctrl_act += ctrl_act;
 
 			// The type is matched by exact full name, so a subclass of these controls gets no
 			// event hook. Each call subscribes ControlEvent again, so a control bound to several
@@ -964,7 +963,7 @@ namespace BQ2415x11
 				{
 					ctrl_assoc.ctrls[i].DoResponse(the_regs, ctrl_assoc.ctrls[i]);
 					// UpdateShadow runs once for each bound control, not once for each bit.
-					UpdateShadow(e.reg, false, (TI_Controls.Registers.Registers)sender);
+					UpdateShadow(e.reg, false, the_regs);
 				}
 			}
 		}
@@ -973,8 +972,7 @@ namespace BQ2415x11
 		{
 			ColorDialog dlg = new ColorDialog();
 
-			DialogResult result = dlg.ShowDialog();
-			if (result == DialogResult.OK)
+			if (dlg.ShowDialog() == DialogResult.OK)
 				((LEDControl.LEDControl)((MenuItem)sender).Tag).LEDColorOn = dlg.Color;
 		}
 
@@ -982,14 +980,12 @@ namespace BQ2415x11
 		{
 			ColorDialog dlg = new ColorDialog();
 
-			DialogResult result = dlg.ShowDialog();
-			if (result == DialogResult.OK)
+			if (dlg.ShowDialog() == DialogResult.OK)
 				((LEDControl.LEDControl)((MenuItem)sender).Tag).LedColorOff = dlg.Color;
 		}
 
 		private void LED_MouseClick(Control c)
 		{
-			LEDControl.LEDControl led = (LEDControl.LEDControl)c;
 			ControlTag ctrl_tag = (ControlTag)c.Tag;
 			if (ctrl_tag.action_regs != null)
 				ReadRegister((byte)ctrl_tag.action_regs[0].reg, ctrl_tag.action_regs[0].the_regs);

@@ -887,8 +887,7 @@ namespace BQ2415x11
             // Cancelling the dialog leaves every colour unchanged. OK applies the choice to all
             // register grids the form reaches, so they share one colour scheme.
             ColorDialog mycolor = new ColorDialog();
-            DialogResult mydlgResult = mycolor.ShowDialog();
-            if (mydlgResult == DialogResult.OK)
+            if (mycolor.ShowDialog() == DialogResult.OK)
             {
                 UserRegs.NoSyncHighlightText = mycolor.Color;
                 tm.TestModeRegs.NoSyncHighlightText = mycolor.Color;
@@ -906,8 +905,7 @@ namespace BQ2415x11
         {
             // Same pattern as above, for the highlight colour of bits that are not synchronized.
             ColorDialog mycolor = new ColorDialog();
-            DialogResult mydlgResult = mycolor.ShowDialog();
-            if (mydlgResult == DialogResult.OK)
+            if (mycolor.ShowDialog() == DialogResult.OK)
             {
                 UserRegs.NoSyncHighlight = mycolor.Color;
                 tm.TestModeRegs.NoSyncHighlight = mycolor.Color;
@@ -924,8 +922,7 @@ namespace BQ2415x11
         {
             // Same pattern as above, for the text colour of bits that are not synchronized.
             ColorDialog mycolor = new ColorDialog();
-            DialogResult mydlgResult = mycolor.ShowDialog();
-            if (mydlgResult == DialogResult.OK)
+            if (mycolor.ShowDialog() == DialogResult.OK)
             {
                 UserRegs.NoSyncText = mycolor.Color;
                 tm.TestModeRegs.NoSyncText = mycolor.Color;
@@ -943,8 +940,7 @@ namespace BQ2415x11
         {
             // Same pattern as above, for the background colour of bits that are not synchronized.
             ColorDialog mycolor = new ColorDialog();
-            DialogResult mydlgResult = mycolor.ShowDialog();
-            if (mydlgResult == DialogResult.OK)
+            if (mycolor.ShowDialog() == DialogResult.OK)
             {
                 UserRegs.NoSync = mycolor.Color;
                 tm.TestModeRegs.NoSync = mycolor.Color;
@@ -961,8 +957,7 @@ namespace BQ2415x11
         {
             // Same pattern as above, for the highlight text colour.
             ColorDialog mycolor = new ColorDialog();
-            DialogResult mydlgResult = mycolor.ShowDialog();
-            if (mydlgResult == DialogResult.OK)
+            if (mycolor.ShowDialog() == DialogResult.OK)
             {
                 UserRegs.HighLightText = mycolor.Color;
                 tm.TestModeRegs.HighLightText = mycolor.Color;
@@ -980,8 +975,7 @@ namespace BQ2415x11
         {
             // Same pattern as above, for the highlight colour.
             ColorDialog mycolor = new ColorDialog();
-            DialogResult mydlgResult = mycolor.ShowDialog();
-            if (mydlgResult == DialogResult.OK)
+            if (mycolor.ShowDialog() == DialogResult.OK)
             {
                 UserRegs.HighLight = mycolor.Color;
                 tm.TestModeRegs.HighLight = mycolor.Color;

@@ -114,13 +114,13 @@ namespace BQ2415x11
 					{
 						// SetBitState is called only when the bit's state differs from the check
 						// box.
-						if(ct_obj.action_regs[x].the_regs.GetBitState(ct_obj.action_regs[x].reg, ct_obj.action_regs[x].bit) != Registers.BitStates.SET) 
-							ct_obj.action_regs[x].the_regs.SetBitState(ct_obj.action_regs[x].reg, ct_obj.action_regs[x].bit, Registers.BitStates.SET);
+						if(ct_obj.action_regs[x].the_regs.GetBitState(ct_obj.action_regs[x].reg, ct_obj.action_regs[x].bit) != Registers.BitStates.Set) 
+							ct_obj.action_regs[x].the_regs.SetBitState(ct_obj.action_regs[x].reg, ct_obj.action_regs[x].bit, Registers.BitStates.Set);
 					}
 					else
 					{
-						if(ct_obj.action_regs[x].the_regs.GetBitState(ct_obj.action_regs[x].reg, ct_obj.action_regs[x].bit) != Registers.BitStates.CLEAR) 
-							ct_obj.action_regs[x].the_regs.SetBitState(ct_obj.action_regs[x].reg, ct_obj.action_regs[x].bit, Registers.BitStates.CLEAR);
+						if(ct_obj.action_regs[x].the_regs.GetBitState(ct_obj.action_regs[x].reg, ct_obj.action_regs[x].bit) != Registers.BitStates.Clear) 
+							ct_obj.action_regs[x].the_regs.SetBitState(ct_obj.action_regs[x].reg, ct_obj.action_regs[x].bit, Registers.BitStates.Clear);
 					}
 				}
 			}
@@ -131,7 +131,7 @@ namespace BQ2415x11
 		/// </summary>
 		private void BistDeglitchDependentCheckBox_Click(Control c)
 		{
-			if(dt.DigTestRegs.GetBitState(0x01, 4) == Registers.BitStates.SET) GeneralCheckBox_Click(c);
+			if(dt.DigTestRegs.GetBitState(0x01, 4) == Registers.BitStates.Set) GeneralCheckBox_Click(c);
 		}
 		private void BistDeglitchCheckBox_Click(Control c)
 		{
@@ -163,7 +163,7 @@ namespace BQ2415x11
 			CheckBox cb = (CheckBox)c;
 			if(cb.Checked)
 			{
-				if(tm.TestModeRegs.GetBitState(0x00, 0x00) == Registers.BitStates.SET)
+				if(tm.TestModeRegs.GetBitState(0x00, 0x00) == Registers.BitStates.Set)
 				{
 					if(MessageBox.Show("SOFT_TRIM Mode cannot be entered while DIG_TEST mode is active.\nWould you like to disable DIG_TEST mode and enter SOFT_TRIM mode?", "Illegal Mode Change...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					{
@@ -174,7 +174,7 @@ namespace BQ2415x11
 					if(mc.DigTestCheckBox.Checked) mc.DigTestCheckBox.Checked = false;
 					if(st.DigTest.Checked) st.DigTest.Checked = false;
 					if(tm.DigTest.Checked) tm.DigTest.Checked = false;
-					if(tm.TestModeRegs.GetBitState(0x00, 0x00) != Registers.BitStates.CLEAR) tm.TestModeRegs.SetBitState(0x00, 0x00, Registers.BitStates.CLEAR);
+					if(tm.TestModeRegs.GetBitState(0x00, 0x00) != Registers.BitStates.Clear) tm.TestModeRegs.SetBitState(0x00, 0x00, Registers.BitStates.Clear);
 				}
 				// The same mode is mirrored by a check box in four windows. Each mirror is changed
 				// only when it differs from the wanted state.
@@ -182,7 +182,7 @@ namespace BQ2415x11
 				if(!mc.UseSoftTrimCheckBox.Checked) mc.UseSoftTrimCheckBox.Checked = true;
 				if(!st.UseSoftTrim.Checked) st.UseSoftTrim.Checked = true;
 				if(!tm.SoftTrim.Checked) tm.SoftTrim.Checked = true;
-				if(tm.TestModeRegs.GetBitState(0x00, 0x01) != Registers.BitStates.SET) tm.TestModeRegs.SetBitState(0x00, 0x01, Registers.BitStates.SET);
+				if(tm.TestModeRegs.GetBitState(0x00, 0x01) != Registers.BitStates.Set) tm.TestModeRegs.SetBitState(0x00, 0x01, Registers.BitStates.Set);
 			} 
 			else
 			{
@@ -190,7 +190,7 @@ namespace BQ2415x11
 				if(mc.UseSoftTrimCheckBox.Checked) mc.UseSoftTrimCheckBox.Checked = false;
 				if(st.UseSoftTrim.Checked) st.UseSoftTrim.Checked = false;
 				if(tm.SoftTrim.Checked) tm.SoftTrim.Checked = false;
-				if(tm.TestModeRegs.GetBitState(0x00, 0x01) != Registers.BitStates.CLEAR) tm.TestModeRegs.SetBitState(0x00, 0x01, Registers.BitStates.CLEAR);
+				if(tm.TestModeRegs.GetBitState(0x00, 0x01) != Registers.BitStates.Clear) tm.TestModeRegs.SetBitState(0x00, 0x01, Registers.BitStates.Clear);
 			}
 			// The label choice follows tm.SoftTrim, not the clicked box, because the mirrors are
 			// already synced at this point.
@@ -204,7 +204,7 @@ namespace BQ2415x11
 			CheckBox cb = (CheckBox)c;
 			if(cb.Checked) // enabling dig test mode
 			{
-				if(tm.TestModeRegs.GetBitState(0x00, 0x01) == Registers.BitStates.SET) // soft trim is enabled so do not allow dig test to be enabled
+				if(tm.TestModeRegs.GetBitState(0x00, 0x01) == Registers.BitStates.Set) // soft trim is enabled so do not allow dig test to be enabled
 				{
 					if(MessageBox.Show("DIG_TEST Mode cannot be entered while SOFT_TRIM mode is active.\nWould you like to disable SOFT_TRIM mode and enter DIG_TEST mode?", "Illegal Mode Change...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					{
@@ -215,13 +215,13 @@ namespace BQ2415x11
 					if(mc.UseSoftTrimCheckBox.Checked) mc.UseSoftTrimCheckBox.Checked = false;
 					if(st.UseSoftTrim.Checked) st.UseSoftTrim.Checked = false;
 					if(tm.SoftTrim.Checked) tm.SoftTrim.Checked = false;
-					if(tm.TestModeRegs.GetBitState(0x00, 0x01) != Registers.BitStates.CLEAR) tm.TestModeRegs.SetBitState(0x00, 0x01, Registers.BitStates.CLEAR);
+					if(tm.TestModeRegs.GetBitState(0x00, 0x01) != Registers.BitStates.Clear) tm.TestModeRegs.SetBitState(0x00, 0x01, Registers.BitStates.Clear);
 				}
 				if(!dt.DigTestCheckBox.Checked) dt.DigTestCheckBox.Checked = true;
 				if(!mc.DigTestCheckBox.Checked) mc.DigTestCheckBox.Checked = true;
 				if(!st.DigTest.Checked) st.DigTest.Checked = true;
 				if(!tm.DigTest.Checked) tm.DigTest.Checked = true;
-				if(tm.TestModeRegs.GetBitState(0x00, 0x00) != Registers.BitStates.SET) tm.TestModeRegs.SetBitState(0x00, 0x00, Registers.BitStates.SET);
+				if(tm.TestModeRegs.GetBitState(0x00, 0x00) != Registers.BitStates.Set) tm.TestModeRegs.SetBitState(0x00, 0x00, Registers.BitStates.Set);
 			}
 			else // disabling dig test mode
 			{
@@ -229,7 +229,7 @@ namespace BQ2415x11
 				if(mc.DigTestCheckBox.Checked) mc.DigTestCheckBox.Checked = false;
 				if(st.DigTest.Checked) st.DigTest.Checked = false;
 				if(tm.DigTest.Checked) tm.DigTest.Checked = false;
-				if(tm.TestModeRegs.GetBitState(0x00, 0x00) != Registers.BitStates.CLEAR) tm.TestModeRegs.SetBitState(0x00, 0x00, Registers.BitStates.CLEAR);
+				if(tm.TestModeRegs.GetBitState(0x00, 0x00) != Registers.BitStates.Clear) tm.TestModeRegs.SetBitState(0x00, 0x00, Registers.BitStates.Clear);
 			}
 			SetSoftTrimEnabledState(tm.SoftTrim.Checked);
 		}
@@ -413,13 +413,13 @@ namespace BQ2415x11
 			{
 				if((rt.shadow[i] & (1 << j)) != 0)
 				{
-					if(the_regs.GetBitState(i, j) != Registers.BitStates.SET) 
-						the_regs.SetBitState(i, j, Registers.BitStates.SET);
+					if(the_regs.GetBitState(i, j) != Registers.BitStates.Set) 
+						the_regs.SetBitState(i, j, Registers.BitStates.Set);
 				}
 				else
 				{
-					if(the_regs.GetBitState(i, j) != Registers.BitStates.CLEAR) 
-						the_regs.SetBitState(i, j, Registers.BitStates.CLEAR);
+					if(the_regs.GetBitState(i, j) != Registers.BitStates.Clear) 
+						the_regs.SetBitState(i, j, Registers.BitStates.Clear);
 				}
 				the_regs.ModifyBitColor(i, j, Registers.BitColor.DEFAULT);
 			}
@@ -611,11 +611,11 @@ namespace BQ2415x11
 		{
 			if(rdoOTGHigh.Checked)
 			{
-				if(UserRegs.GetBitState(2, 1) == Registers.BitStates.CLEAR) UserRegs.SetBitState(2, 1, Registers.BitStates.SET);
+				if(UserRegs.GetBitState(2, 1) == Registers.BitStates.Clear) UserRegs.SetBitState(2, 1, Registers.BitStates.Set);
 			}
 			else
 			{
-				if(UserRegs.GetBitState(2, 1) == Registers.BitStates.SET) UserRegs.SetBitState(2, 1, Registers.BitStates.CLEAR);
+				if(UserRegs.GetBitState(2, 1) == Registers.BitStates.Set) UserRegs.SetBitState(2, 1, Registers.BitStates.Clear);
 			}
 			// After the bit changes, register 0x02 is pushed through UpdateShadow.
 			UpdateShadow(0x02);
@@ -636,11 +636,11 @@ namespace BQ2415x11
 		{
 			if(OTG.Checked)
 			{
-				if(UserRegs.GetBitState(2, 0) == Registers.BitStates.CLEAR) UserRegs.SetBitState(2, 0, Registers.BitStates.SET);
+				if(UserRegs.GetBitState(2, 0) == Registers.BitStates.Clear) UserRegs.SetBitState(2, 0, Registers.BitStates.Set);
 			}
 			else
 			{
-				if(UserRegs.GetBitState(2, 0) == Registers.BitStates.SET) UserRegs.SetBitState(2, 0, Registers.BitStates.CLEAR);
+				if(UserRegs.GetBitState(2, 0) == Registers.BitStates.Set) UserRegs.SetBitState(2, 0, Registers.BitStates.Clear);
 			}
 			UpdateShadow(0x02);
 		}
@@ -660,11 +660,11 @@ namespace BQ2415x11
 		{
 			if(ChargeCurrentTermination.Checked)
 			{
-				if(UserRegs.GetBitState(1, 3) == Registers.BitStates.CLEAR) UserRegs.SetBitState(1, 3, Registers.BitStates.SET);
+				if(UserRegs.GetBitState(1, 3) == Registers.BitStates.Clear) UserRegs.SetBitState(1, 3, Registers.BitStates.Set);
 			}
 			else
 			{
-				if(UserRegs.GetBitState(1, 3) == Registers.BitStates.SET) UserRegs.SetBitState(1, 3, Registers.BitStates.CLEAR);
+				if(UserRegs.GetBitState(1, 3) == Registers.BitStates.Set) UserRegs.SetBitState(1, 3, Registers.BitStates.Clear);
 			}
 			UpdateShadow(0x01);
 		}
@@ -695,11 +695,11 @@ namespace BQ2415x11
 		{
 			if(ChargerDisable.Checked)
 			{
-				if(UserRegs.GetBitState(1, 2) == Registers.BitStates.CLEAR) UserRegs.SetBitState(1, 2, Registers.BitStates.SET);
+				if(UserRegs.GetBitState(1, 2) == Registers.BitStates.Clear) UserRegs.SetBitState(1, 2, Registers.BitStates.Set);
 			}
 			else
 			{
-				if(UserRegs.GetBitState(1, 2) == Registers.BitStates.SET) UserRegs.SetBitState(1, 2, Registers.BitStates.CLEAR);
+				if(UserRegs.GetBitState(1, 2) == Registers.BitStates.Set) UserRegs.SetBitState(1, 2, Registers.BitStates.Clear);
 			}
 			UpdateShadow(0x01);
 		}

@@ -55,12 +55,12 @@ namespace BQ2415x11
 
         private void STATPin_MouseEnter(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(0, 6, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(0, 6, Registers.BitColor.MARK);
         }
 
         private void STATPin_MouseLeave(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(0, 6, Registers.BitColor.Highlight5);
+            UserRegs.ModifyBitColor(0, 6, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
@@ -110,7 +110,7 @@ namespace BQ2415x11
             {
                 // The highlight covers bits 0-2 of register 5, the same field the selection
                 // handler writes.
-                UserRegs.ModifyBitColor(5, i, Registers.BitColor.Highlight2);
+                UserRegs.ModifyBitColor(5, i, Registers.BitColor.MARK);
             }
         }
 
@@ -121,7 +121,7 @@ namespace BQ2415x11
             {
                 // The highlight covers bits 4-7 of register 6, the field the charge current
                 // selection writes.
-                UserRegs.ModifyBitColor(6, i, Registers.BitColor.Highlight2);
+                UserRegs.ModifyBitColor(6, i, Registers.BitColor.MARK);
             }
         }
 
@@ -132,7 +132,7 @@ namespace BQ2415x11
             {
                 // The highlight covers bits 0-3 of register 6, the field the regulation voltage
                 // selection writes.
-                UserRegs.ModifyBitColor(6, i, Registers.BitColor.Highlight2);
+                UserRegs.ModifyBitColor(6, i, Registers.BitColor.MARK);
             }
         }
 
@@ -142,7 +142,7 @@ namespace BQ2415x11
             int i;
             for (i = 0; i < 3; i++)
             {
-                UserRegs.ModifyBitColor(5, i, Registers.BitColor.Highlight5);
+                UserRegs.ModifyBitColor(5, i, Registers.BitColor.NORMAL);
             }
             SetStatusDefault();
         }
@@ -152,7 +152,7 @@ namespace BQ2415x11
             int i;
             for (i = 4; i < 8; i++)
             {
-                UserRegs.ModifyBitColor(6, i, Registers.BitColor.Highlight5);
+                UserRegs.ModifyBitColor(6, i, Registers.BitColor.NORMAL);
             }
             SetStatusDefault();
         }
@@ -163,7 +163,7 @@ namespace BQ2415x11
             int i;
             for (i = 0; i < 4; i++)
             {
-                UserRegs.ModifyBitColor(6, i, Registers.BitColor.Highlight5);
+                UserRegs.ModifyBitColor(6, i, Registers.BitColor.NORMAL);
             }
             SetStatusDefault();
         }
@@ -223,34 +223,34 @@ namespace BQ2415x11
 
         private void labelDPM_MouseEnter(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(5, 4, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(5, 4, Registers.BitColor.MARK);
         }
 
         private void labelCD_MouseEnter(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(5, 3, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(5, 3, Registers.BitColor.MARK);
         }
 
         private void labelDPM_MouseLeave(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(5, 4, Registers.BitColor.Highlight5);
+            UserRegs.ModifyBitColor(5, 4, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
         private void labelCD_MouseLeave(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(5, 3, Registers.BitColor.Highlight5);
+            UserRegs.ModifyBitColor(5, 3, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
         private void radioButtonLow_MouseEnter(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(5, 3, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(5, 3, Registers.BitColor.MARK);
         }
 
         private void radioButtonLow_MouseLeave(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(5, 3, Registers.BitColor.Highlight5);
+            UserRegs.ModifyBitColor(5, 3, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
@@ -286,13 +286,13 @@ namespace BQ2415x11
         private void labelOTG_MouseEnter(object sender, System.EventArgs e)
         {
 
-            UserRegs.ModifyBitColor(0, 7, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(0, 7, Registers.BitColor.MARK);
         }
 
         private void labelOTG_MouseLeave(object sender, System.EventArgs e)
         {
 
-            UserRegs.ModifyBitColor(0, 7, Registers.BitColor.Highlight5);
+            UserRegs.ModifyBitColor(0, 7, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
@@ -322,14 +322,14 @@ namespace BQ2415x11
         #region "LOW Power Mode Select"
         private void radioButtonChargerMode_MouseEnter(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(8, 3, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(8, 3, Registers.BitColor.MARK);
         }
 
         private void radioButtonChargerMode_MouseLeave(object sender, System.EventArgs e)
         {
 
             // This leave handler does not call SetStatusDefault, unlike most of the others.
-            UserRegs.ModifyBitColor(8, 3, Registers.BitColor.Highlight5);
+            UserRegs.ModifyBitColor(8, 3, Registers.BitColor.NORMAL);
         }
 
         private void radioButtonChargerMode_CheckedChanged(object sender, EventArgs e)
@@ -362,13 +362,13 @@ namespace BQ2415x11
 
         private void checkBoxEnableDCOUT_MouseEnter(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(1, 0, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(1, 0, Registers.BitColor.MARK);
         }
 
         private void checkBoxEnableDCOUT_MouseLeave(object sender, System.EventArgs e)
         {
 
-            UserRegs.ModifyBitColor(1, 0, Registers.BitColor.Highlight5);
+            UserRegs.ModifyBitColor(1, 0, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
@@ -445,39 +445,39 @@ namespace BQ2415x11
 
         private void EnableTSFunctioncheckBox_MouseEnter(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(7, 3, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(7, 3, Registers.BitColor.MARK);
         }
 
         private void SlowTimercheckBox_MouseEnter(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(7, 7, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(7, 7, Registers.BitColor.MARK);
         }
 
         private void SafetyTimerLimitcomboBox_MouseEnter(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(7, 5, Registers.BitColor.Highlight2);
-            UserRegs.ModifyBitColor(7, 6, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(7, 5, Registers.BitColor.MARK);
+            UserRegs.ModifyBitColor(7, 6, Registers.BitColor.MARK);
         }
 
         private void TSFaultModelistBox_MouseEnter(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(7, 0, Registers.BitColor.Highlight2);
-            UserRegs.ModifyBitColor(7, 1, Registers.BitColor.Highlight2);
-            UserRegs.ModifyBitColor(7, 2, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(7, 0, Registers.BitColor.MARK);
+            UserRegs.ModifyBitColor(7, 1, Registers.BitColor.MARK);
+            UserRegs.ModifyBitColor(7, 2, Registers.BitColor.MARK);
         }
 
         private void EnableTSFunctioncheckBox_MouseLeave(object sender, System.EventArgs e)
         {
             // Leaving this check box resets the colour of all eight bits of register 7, including
             // bits lit by the other register 7 controls.
-            UserRegs.ModifyBitColor(7, 0, Registers.BitColor.Highlight5);
-            UserRegs.ModifyBitColor(7, 1, Registers.BitColor.Highlight5);
-            UserRegs.ModifyBitColor(7, 2, Registers.BitColor.Highlight5);
-            UserRegs.ModifyBitColor(7, 3, Registers.BitColor.Highlight5);
-            UserRegs.ModifyBitColor(7, 4, Registers.BitColor.Highlight5);
-            UserRegs.ModifyBitColor(7, 5, Registers.BitColor.Highlight5);
-            UserRegs.ModifyBitColor(7, 6, Registers.BitColor.Highlight5);
-            UserRegs.ModifyBitColor(7, 7, Registers.BitColor.Highlight5);
+            UserRegs.ModifyBitColor(7, 0, Registers.BitColor.NORMAL);
+            UserRegs.ModifyBitColor(7, 1, Registers.BitColor.NORMAL);
+            UserRegs.ModifyBitColor(7, 2, Registers.BitColor.NORMAL);
+            UserRegs.ModifyBitColor(7, 3, Registers.BitColor.NORMAL);
+            UserRegs.ModifyBitColor(7, 4, Registers.BitColor.NORMAL);
+            UserRegs.ModifyBitColor(7, 5, Registers.BitColor.NORMAL);
+            UserRegs.ModifyBitColor(7, 6, Registers.BitColor.NORMAL);
+            UserRegs.ModifyBitColor(7, 7, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
@@ -585,15 +585,15 @@ namespace BQ2415x11
 
         private void WeakBatteryVoltageThresholdComboBox_MouseEnter(object sender, System.EventArgs e)
         {
-            UserRegs.ModifyBitColor(8, 4, Registers.BitColor.Highlight2);
-            UserRegs.ModifyBitColor(8, 5, Registers.BitColor.Highlight2);
+            UserRegs.ModifyBitColor(8, 4, Registers.BitColor.MARK);
+            UserRegs.ModifyBitColor(8, 5, Registers.BitColor.MARK);
         }
 
         private void WeakBatteryVoltageThresholdComboBox_MouseLeave(object sender, System.EventArgs e)
         {
             // This leave handler also skips SetStatusDefault.
-            UserRegs.ModifyBitColor(8, 4, Registers.BitColor.Highlight5);
-            UserRegs.ModifyBitColor(8, 5, Registers.BitColor.Highlight5);
+            UserRegs.ModifyBitColor(8, 4, Registers.BitColor.NORMAL);
+            UserRegs.ModifyBitColor(8, 5, Registers.BitColor.NORMAL);
         }
 
         private void WeakBatteryVoltageThresholdComboBox_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -20,7 +20,7 @@ namespace BQ2415x11
             // list.
             for (int i = 3; i < 7; i++)
             {
-                UserRegs.ModifyBitColor(4, i, Registers.BitColor.Green);
+                UserRegs.ModifyBitColor(4, i, Registers.BitColor.MARK);
             }
         }
 
@@ -153,8 +153,8 @@ namespace BQ2415x11
                 }
                 for (int i = 0; i < the_regs.BitCount; i++)
                 {
-                    // Orange marks bits that match the device after a write.
-                    the_regs.ModifyBitColor(reg_num, i, Registers.BitColor.Orange);
+                    // DEFAULT marks bits that match the device after a write.
+                    the_regs.ModifyBitColor(reg_num, i, Registers.BitColor.DEFAULT);
                 }
             }
             else
@@ -166,15 +166,15 @@ namespace BQ2415x11
                     {
                         bit_comp = 1 << i;
                     }
-                    // Blue marks a bit whose edited state differs from the shadow, that is, a
+                    // NOSYNC marks a bit whose edited state differs from the shadow, that is, a
                     // change not yet written.
                     if (((bit_comp ^ tag.shadow[reg_num]) & (1 << i)) != 0)
                     {
-                        the_regs.ModifyBitColor(reg_num, i, Registers.BitColor.Blue);
+                        the_regs.ModifyBitColor(reg_num, i, Registers.BitColor.NOSYNC);
                     }
                     else
                     {
-                        the_regs.ModifyBitColor(reg_num, i, Registers.BitColor.Orange);
+                        the_regs.ModifyBitColor(reg_num, i, Registers.BitColor.DEFAULT);
                     }
                 }
             }
@@ -199,7 +199,7 @@ namespace BQ2415x11
             usb.WriteI2CByte((byte)i2c_address, (byte)(reg_num + tag.offset), (byte)the_regs.GetRegisterValue(reg_num));
             for (int i = 0; i < the_regs.BitCount; i++)
             {
-                the_regs.ModifyBitColor(reg_num, i, Registers.BitColor.Orange);
+                the_regs.ModifyBitColor(reg_num, i, Registers.BitColor.DEFAULT);
             }
         }
 

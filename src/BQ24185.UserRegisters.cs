@@ -23,7 +23,7 @@ namespace BQ2415x11
             if (HighImpedanceMode.Checked)
             {
                 //NOT checked before
-                if (UserRegs.GetBitState(1, 1) == Registers.BitStates.Cleared)
+                if (UserRegs.GetBitState(1, 1) == Registers.BitStates.Clear)
                 {
                     UserRegs.SetBitState(1, 1, Registers.BitStates.Set);
                 }
@@ -34,7 +34,7 @@ namespace BQ2415x11
                 //checked before
                 if (UserRegs.GetBitState(1, 1) == Registers.BitStates.Set)
                 {
-                    UserRegs.SetBitState(1, 1, Registers.BitStates.Cleared);
+                    UserRegs.SetBitState(1, 1, Registers.BitStates.Clear);
                 }
 
             }
@@ -46,7 +46,7 @@ namespace BQ2415x11
 
         private void rdoBoostCharger_MouseLeave(object sender, EventArgs e)
         {
-            UserRegs.ModifyBitColor(1, 0, Registers.BitColor.Unchecked);
+            UserRegs.ModifyBitColor(1, 0, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
@@ -55,7 +55,7 @@ namespace BQ2415x11
 			// The bit 0 highlight is skipped when ic equals 56.
 			if (ic != 56)
 			{
-				UserRegs.ModifyBitColor(1, 0, Registers.BitColor.Checked);
+				UserRegs.ModifyBitColor(1, 0, Registers.BitColor.MARK);
 			}
         }
 
@@ -99,12 +99,12 @@ namespace BQ2415x11
 
         private void AutoResetEnable_MouseEnter(object sender, EventArgs e)
         {
-            UserRegs.ModifyBitColor(0, 7, Registers.BitColor.Checked);
+            UserRegs.ModifyBitColor(0, 7, Registers.BitColor.MARK);
         }
 
         private void AutoResetEnable_MouseLeave(object sender, EventArgs e)
         {
-            UserRegs.ModifyBitColor(0, 7, Registers.BitColor.Unchecked);
+            UserRegs.ModifyBitColor(0, 7, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
@@ -113,14 +113,14 @@ namespace BQ2415x11
             // The periodic update controls relate to register 0 bits 0 through 5, which are the
             // six highlighted here.
             for (int i = 0; i < 6; i++)
-                UserRegs.ModifyBitColor(0, i, Registers.BitColor.Unchecked);
+                UserRegs.ModifyBitColor(0, i, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
         private void PeriodicUpdates_MouseEnter(object sender, EventArgs e)
         {
             for (int i = 0; i < 6; i++)
-                UserRegs.ModifyBitColor(0, i, Registers.BitColor.Checked);
+                UserRegs.ModifyBitColor(0, i, Registers.BitColor.MARK);
         }
 
         private void PeriodicUpdates_CheckedChanged(object sender, EventArgs e)
@@ -147,7 +147,7 @@ namespace BQ2415x11
             // The same six bits of register 0 are cleared when the pointer leaves the sample
             // button.
             for (int i = 0; i < 6; i++)
-                UserRegs.ModifyBitColor(0, i, Registers.BitColor.Unchecked);
+                UserRegs.ModifyBitColor(0, i, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
@@ -172,7 +172,7 @@ namespace BQ2415x11
 
         private void ResetTimerNowButton_MouseEnter(object sender, EventArgs e)
         {
-            UserRegs.ModifyBitColor(1, 5, Registers.BitColor.Checked);
+            UserRegs.ModifyBitColor(1, 5, Registers.BitColor.MARK);
         }
 
         private void PeriodicUpdateRate_ValueChanged(object sender, EventArgs e)
@@ -257,14 +257,14 @@ namespace BQ2415x11
         {
             // Bits 2 to 7 of register 2 hold the battery regulation field.
             for (int i = 2; i < 8; i++)
-                UserRegs.ModifyBitColor(2, i, Registers.BitColor.Unchecked);
+                UserRegs.ModifyBitColor(2, i, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
       
         private void BattRegulationVoltageComboBox_MouseEnter(object sender, EventArgs e)
          {
             for (int i = 2; i < 8; i++)
-                UserRegs.ModifyBitColor(2, i, Registers.BitColor.Checked);
+                UserRegs.ModifyBitColor(2, i, Registers.BitColor.MARK);
         }
 
         private void BattRegulationVoltageComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -306,15 +306,15 @@ namespace BQ2415x11
 
         private void DCOUTCurrentLimitComboBox_MouseLeave(object sender, EventArgs e)
         {
-            UserRegs.ModifyBitColor(1, 4, Registers.BitColor.Unchecked);
-            UserRegs.ModifyBitColor(1, 5, Registers.BitColor.Unchecked);
+            UserRegs.ModifyBitColor(1, 4, Registers.BitColor.NORMAL);
+            UserRegs.ModifyBitColor(1, 5, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
         private void DCOUTCurrentLimitComboBox_MouseEnter(object sender, EventArgs e)
         {
-            UserRegs.ModifyBitColor(1, 4, Registers.BitColor.Checked);
-            UserRegs.ModifyBitColor(1, 5, Registers.BitColor.Checked);
+            UserRegs.ModifyBitColor(1, 4, Registers.BitColor.MARK);
+            UserRegs.ModifyBitColor(1, 5, Registers.BitColor.MARK);
         }
 
         private void DCOUTCurrentLimitComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -333,14 +333,14 @@ namespace BQ2415x11
         {
             // Bits 6 and 7 of register 1 hold the input current limit field.
             for (int i = 6; i < 8; i++ )
-                UserRegs.ModifyBitColor(1, i, Registers.BitColor.Unchecked);
+                UserRegs.ModifyBitColor(1, i, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
         private void InputCurrentLimitComboBox_MouseEnter(object sender, EventArgs e)
         {
             for (int i = 6; i < 8; i++)
-                UserRegs.ModifyBitColor(1, i, Registers.BitColor.Checked);
+                UserRegs.ModifyBitColor(1, i, Registers.BitColor.MARK);
         }
 
         private void InputCurrentLimitComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -376,17 +376,17 @@ namespace BQ2415x11
             // only after the colour is set.
             UpdateFromReg = true;
             if (r.GetBitState(e.reg, e.bit) == Registers.BitStates.Set)
-                r.SetBitState(e.reg, e.bit, Registers.BitStates.Cleared);
+                r.SetBitState(e.reg, e.bit, Registers.BitStates.Clear);
             else
                 r.SetBitState(e.reg, e.bit, Registers.BitStates.Set);
 
             // XOR with the shadow copy isolates this bit's difference from the last synced value.
             // With shadow 0x10 and bit 4 just cleared, (0x10 ^ 0x00) & 0x10 is nonzero, so the bit
-            // takes the Nochange colour. A bit toggled back to its shadow state returns to Clean.
+            // takes the NOSYNC colour. A bit toggled back to its shadow state returns to DEFAULT.
             if (((rt.shadow[e.reg] ^ r.GetRegisterValue(e.reg)) & (1 << e.bit)) != 0)
-                r.ModifyBitColor(e.reg, e.bit, Registers.BitColor.Nochange);
+                r.ModifyBitColor(e.reg, e.bit, Registers.BitColor.NOSYNC);
             else
-                r.ModifyBitColor(e.reg, e.bit, Registers.BitColor.Clean);
+                r.ModifyBitColor(e.reg, e.bit, Registers.BitColor.DEFAULT);
             UpdateFromReg = false;
         }
         void ToggleBoostChargeLED()
@@ -992,13 +992,13 @@ namespace BQ2415x11
         {
             // Bits 0 to 2 of register 4 hold the termination current field.
             for (int i = 0; i < 3; i++)
-                UserRegs.ModifyBitColor(4, i, Registers.BitColor.Checked);
+                UserRegs.ModifyBitColor(4, i, Registers.BitColor.MARK);
         }
 
         private void TerminationCurrentComboBox_MouseLeave(object sender, EventArgs e)
         {
             for (int i = 0; i < 3; i++)
-                UserRegs.ModifyBitColor(4, i, Registers.BitColor.Unchecked);
+                UserRegs.ModifyBitColor(4, i, Registers.BitColor.NORMAL);
             SetStatusDefault();
         }
 
@@ -1015,11 +1015,11 @@ namespace BQ2415x11
         {
             // Bits 3 to 6 of register 4 hold the charge current field.
             for (int i = 3; i < 7; i++)
-                 UserRegs.ModifyBitColor(4, i, Registers.BitColor.Unchecked);
+                 UserRegs.ModifyBitColor(4, i, Registers.BitColor.NORMAL);
 
 			if (ic == 0x38)
 			{
-				UserRegs.ModifyBitColor(4, 3, Registers.BitColor.Unchecked);
+				UserRegs.ModifyBitColor(4, 3, Registers.BitColor.NORMAL);
 			}
 			SetStatusDefault();
         }

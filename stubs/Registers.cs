@@ -22,8 +22,8 @@ namespace TI_Controls.Registers
 
     public class Registers : UserControl
     {
-        public enum BitStates { Clear, CLEAR = Clear, Cleared = Clear, Set, SET = Set, Unknown }
-        public enum BitColor { MARK, Highlight2 = MARK, Checked = MARK, Green = MARK, NORMAL, Highlight5 = NORMAL, Unchecked = NORMAL, DEFAULT, Clean = DEFAULT, Orange = DEFAULT, Nochange, Blue = Nochange }
+        public enum BitStates { Clear, Set, Unknown }
+        public enum BitColor { MARK, NORMAL, DEFAULT, NOSYNC }
 
         public event EventHandler<BitEvent> BitChanged, BitClicked, MouseEnteringBit, MouseLeavingBit;
         public event EventHandler<RegisterEvent> ReadRegister, WriteRegister;
@@ -99,7 +99,7 @@ namespace TI_Controls.Registers
                 case BitColor.MARK: highlighted[reg, bit] = true; break;
                 case BitColor.NORMAL: highlighted[reg, bit] = false; break;
                 case BitColor.DEFAULT: inStep[reg, bit] = true; break;
-                case BitColor.Nochange: inStep[reg, bit] = false; break;
+                case BitColor.NOSYNC: inStep[reg, bit] = false; break;
             }
             PaintCell(reg, bit);
         }

@@ -187,16 +187,16 @@ namespace BQ2415x11
             // The pulse timer stops itself on its first tick. Each status sample therefore lights
             // the LED for exactly one StatusPulse interval.
             StatusPulse.Stop();
-            PeriodicStrobeLED.Mode = LEDControl.LEDControl.ItemModes.Clear;
+            PeriodicStrobeLED.Mode = LEDControl.LEDControl.ItemModes.Inactive;
         }
 
         private void StatusTimer_Tick(object sender, EventArgs e)
         {
             SampleStatusNowButton_Click(SampleStatusNowButton, null);
-            // The pulse is started together with turning the LED solid. StatusPulse_Tick then
+            // The pulse is started together with turning the LED on. StatusPulse_Tick then
             // clears the LED.
             StatusPulse.Start();
-            PeriodicStrobeLED.Mode = LEDControl.LEDControl.ItemModes.Solid;
+            PeriodicStrobeLED.Mode = LEDControl.LEDControl.ItemModes.Active;
         }
 
         private void AutoResetRate_ValueChanged(object sender, EventArgs e)
@@ -209,7 +209,7 @@ namespace BQ2415x11
         private void ResetPulse_Tick(object sender, EventArgs e)
         {
             ResetPulse.Stop();
-            ResetStrobeLED.Mode = LEDControl.LEDControl.ItemModes.Clear;
+            ResetStrobeLED.Mode = LEDControl.LEDControl.ItemModes.Inactive;
         }
 
         private void ResetTimer_Tick(object sender, EventArgs e)
@@ -219,7 +219,7 @@ namespace BQ2415x11
             ResetTimerNowButton_Click(ResetTimerNowButton, null);
             // ResetPulse_Tick clears this LED after one ResetPulse interval.
             ResetPulse.Start();
-            ResetStrobeLED.Mode = LEDControl.LEDControl.ItemModes.Solid;
+            ResetStrobeLED.Mode = LEDControl.LEDControl.ItemModes.Active;
 
         }
 
@@ -396,22 +396,22 @@ namespace BQ2415x11
             // at most one shows.
             if (UserRegs.GetBitState(0, 3) == Registers.BitStates.Set) //boost mode
             {
-                ChargeLED.Mode = LEDControl.LEDControl.ItemModes.Clear;
+                ChargeLED.Mode = LEDControl.LEDControl.ItemModes.Inactive;
                 // The boost LED is red only for fault indices 0 and 7, and yellow for every other
                 // index.
                 if ((FaultStatus.SelectedIndex == 0) || (FaultStatus.SelectedIndex == 7))
                     BoostLED.LEDColorOn = System.Drawing.Color.Red;
                 else
                     BoostLED.LEDColorOn = System.Drawing.Color.Yellow;
-                BoostLED.Mode = LEDControl.LEDControl.ItemModes.Solid;
+                BoostLED.Mode = LEDControl.LEDControl.ItemModes.Active;
             }
             else            //charger mode
             {
-                BoostLED.Mode = LEDControl.LEDControl.ItemModes.Clear;
+                BoostLED.Mode = LEDControl.LEDControl.ItemModes.Inactive;
                 // Status 0 turns the charge LED off. Any other status sets the colour before the
-                // LED is switched to Solid.
+                // LED is switched to Active.
                 if (StatusListBox.SelectedIndex == 0) //ready
-                    ChargeLED.Mode = LEDControl.LEDControl.ItemModes.Clear;
+                    ChargeLED.Mode = LEDControl.LEDControl.ItemModes.Inactive;
                 else
                 {
                     if (StatusListBox.SelectedIndex == 1)    //In progress
@@ -420,7 +420,7 @@ namespace BQ2415x11
                         ChargeLED.LEDColorOn = System.Drawing.Color.Green;
                     else if (StatusListBox.SelectedIndex == 3)   //fault
                         ChargeLED.LEDColorOn = System.Drawing.Color.Yellow;
-                    ChargeLED.Mode = LEDControl.LEDControl.ItemModes.Solid;
+                    ChargeLED.Mode = LEDControl.LEDControl.ItemModes.Active;
                 }
             }
 
